@@ -1,0 +1,19 @@
+using MeldaRel.External;
+using ShareWatcher.Common;
+using System.Security.Principal;
+
+
+
+
+namespace ShareWatcher.Common
+{
+    /// <summary>
+    /// Add is zero, so an unset value opens the form for adding.
+    /// </summary>
+    public enum FormOpenType
+    {
+        Add = 0,
+        Edit,
+        Copy
+    }
+}

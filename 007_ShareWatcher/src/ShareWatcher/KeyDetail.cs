@@ -1,0 +1,51 @@
+using System;
+using System.Linq;
+using FenriVo.DataFiles;
+
+namespace ShareWatcher
+{
+    /// <summary>
+    /// Reads the stored key file. Only the first row is used.
+    /// </summary>
+    public sealed class KeyDetail
+    {
+        string FilePath = string.Concat(System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "\\PelviVo\\Key\\");
+        public XMLDataTable<KeyDetailRow> DataTable = new XMLDataTable<KeyDetailRow>();
+
+        public KeyDetail()
+        {
+            // FilePath ends with a backslash, so the file is named ".CLKey" inside the Key folder.
+            DataTable.Init(FilePath, FilePath + ".CLKey");
+        }
+
+        /// <summary>
+        /// Returns an empty string when no row is loaded.
+        /// </summary>
+        public string KeySent()
+        {
+            if (DataTable.Rows.Count == 0)
+                return string.Empty;
+            else
+                return DataTable.Rows[0].KeySent;
+        }
+
+        public string LicUserName()
+        {
+            if (DataTable.Rows.Count == 0)
+                return string.Empty;
+            else
+                return DataTable.Rows[0].LicUserName;
+        }
+
+        public void Load()
+        {
+            DataTable.Load();
+        }
+
+        public void AddRow(KeyDetailRow Row)
+        {  
+                // Saves immediately and does not reload first.
+                DataTable.AddRow(Row, true, false);
+        }
+    }
+}

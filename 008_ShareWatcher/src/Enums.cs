@@ -1,0 +1,84 @@
+namespace ShareWatcher
+{
+    public enum ActionType
+    {
+        Email,
+        Event,
+        Sound,
+        QuickMove,
+        CustomCommand,
+        NoActionType
+    }
+}
+namespace ShareWatcher.Common
+{
+    public enum PathType
+    {
+        Notset,
+        WinFileShare,
+        FTP
+    }
+
+
+    public enum PathWatcherForLiveType
+    {
+        NotSet,
+        NewFiles,
+        DeletedFiles,
+        ChangedFiles_Renamed,
+        ChangedFiles_Size,
+        ChangedFiles_Access,
+        ChangedFiles_Edited,
+        ChangedFiles_Security,
+        ChangedFiles_Attributes
+    }
+
+
+    public enum SWModule
+    {
+        MyShares,
+        NewFiles_Polled,
+        NewFiles_Live,
+        DelFiles_Live,
+        FilesAccessed_Live,
+        FilesEdited_Live,
+        FileRenamed_Live,
+        FileSecurityChanged_Live,
+        FileAttrChanged_Live,
+        FileSizeChanged_Live,
+        Computers,
+        All,
+        Error
+    }
+
+
+    /// <summary>
+    /// Stored in the computers file by name or value, so members should not be reordered or
+    /// renamed.
+    /// </summary>
+    public enum eComputerUseType
+    {
+        All,
+        ShareMonitoring,
+        EventLogAccess
+    }
+
+
+    public enum eFolderStatus
+    {
+        Unknown,
+        OK,
+        Error,
+        Disabled,
+        Busy
+    }
+}
+namespace ShareWatcher.NewFiles
+{
+    public enum NewFileFoundVerificationStage
+    {
+        Unknown,
+        NewButCopyCompleteNotVerified,
+        NewAndCopyComplete
+    }
+}

@@ -1,0 +1,14 @@
+/// <summary>
+/// Pairs a watcher with the kind of check it runs, so both travel together as one state object.
+/// </summary>
+internal class PathWatchState
+{
+    internal ShareWatcher.LiveFileWatch.PathWatcher Watcher;
+    internal PathCheckType CheckType;
+
+    internal PathWatchState(ShareWatcher.LiveFileWatch.PathWatcher pathWatcher, PathCheckType pathCheckType)
+    {
+        this.Watcher = pathWatcher;
+        this.CheckType = pathCheckType;
+    }
+}
