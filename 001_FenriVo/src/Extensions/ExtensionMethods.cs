@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Extensions
 {
-    public static class ExtensionMethods
+    public static partial class ExtensionMethods
     {
         public static string DateOnly(this DateTime dt)
         {

@@ -2,7 +2,7 @@ using MeldaRel.Unsafe;
 
 namespace Extensions
 {
-    public static class ExtensionMethods
+    public static partial class ExtensionMethods
     {
         /// <summary>
         /// Trial and full editions return the same name, so the result alone cannot tell a trial

@@ -32,7 +32,7 @@ namespace FenriVo.CommonClasses
 
             // Shared data folder for all users under CommonApplicationData, created on first use.
             // Creation throws if the user may not write there.
-            AppSupportDataPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\" +  ProductName;
+            AppSupportDataPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\" +  ProductName;
 
             if (!Directory.Exists(AppSupportDataPath))
             {
@@ -47,14 +47,14 @@ namespace FenriVo.CommonClasses
             // On 64-bit Windows the x86 Program Files folder is used, giving
             // <ProgramFilesX86>\CompanyName\ProductName. The path is only built, never created or
             // checked.
-            if (Environment.Is64BitOperatingSystem == false)
+            if (System.Environment.Is64BitOperatingSystem == false)
             {
-               return Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + @"\" + CompanyName + @"\" + ProductName;
+               return System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) + @"\" + CompanyName + @"\" + ProductName;
                 
             }
             else
             {
-                return Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86) + @"\" + CompanyName + @"\" + ProductName;
+                return System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFilesX86) + @"\" + CompanyName + @"\" + ProductName;
             }
 
         }

@@ -46,7 +46,7 @@ namespace FenriVo.CommonClasses
         }
         public string MachineName()
         {
-            return Environment.MachineName;
+            return System.Environment.MachineName;
         }
         #endregion
     }

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using AlphaleonisUtility = Alphaleonis.Win32.Filesystem.File; 
-using FenriVo.Messaging.StaticMessages;
+using static FenriVo.Messaging.StaticMessages;
 using FenriVo.CommonClasses;
 
 

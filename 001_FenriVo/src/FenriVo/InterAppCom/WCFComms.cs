@@ -3,7 +3,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.Threading;
 using System.Windows.Forms;
-using FenriVo.Messaging.StaticMessages;
+using static FenriVo.Messaging.StaticMessages;
 using FenriVo.UtilityServices;
 
 using System.Security.Cryptography;

@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using FenriVo.Messaging.StaticMessages;
+using static FenriVo.Messaging.StaticMessages;
 
 namespace FenriVo.Logging
 {

@@ -1,5 +1,4 @@
 using System;
-using FenriVo.CommonClasses.Comms.ErrorHandling;
 using FenriVo.CommonClasses.Comms;
 
 namespace FenriVo.Telnet

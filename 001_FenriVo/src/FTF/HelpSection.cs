@@ -1,0 +1,9 @@
+namespace FTF
+{
+    public enum HelpSection
+    {
+        Default,
+        Folderising,
+        Unfolderising
+    }
+}

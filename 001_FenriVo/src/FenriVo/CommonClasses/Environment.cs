@@ -1,0 +1,13 @@
+namespace FenriVo.CommonClasses
+{
+    public static class Environment
+    {
+        /// <summary>
+        /// The library's own name, used as the title of its messages.
+        /// </summary>
+        public static string GetFenriVo()
+        {
+            return "FenriVo";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace FenriVo.Database
+{
+    public enum DBErrorType
+    {
+        Unknown,
+        PK,
+        FK,
+        ServerPrincipalAlreadyExists,
+        CustomErrorMessage
+    }
+}

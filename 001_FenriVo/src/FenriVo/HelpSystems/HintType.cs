@@ -1,0 +1,12 @@
+namespace FenriVo.HelpSystems
+{
+    public enum HintType
+    {
+        HidableHint,
+        Hint,
+        Constraint,
+        Error,
+        Info,
+        Information
+    }
+}

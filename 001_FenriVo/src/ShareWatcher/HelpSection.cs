@@ -1,0 +1,61 @@
+namespace ShareWatcher
+{
+    /// <summary>
+    /// The help pages of ShareWatcher. Sections without a page of their own in ShareWatcherHelp
+    /// open the help home.
+    /// </summary>
+    public enum HelpSection
+    {
+        HomePage,
+        General,
+        Dashboard,
+        MyShares,
+        MySharesLive,
+        MyShares_Log,
+        MyShares_LogViewer,
+        LogFeedMyShares_Live,
+        LogFeedMyShares_Archive,
+        NewFiles,
+        NewFiles_Polling,
+        NewFiles_Polling_Log,
+        NewFiles_Polling_Log_Viewer,
+        NewFiles_Live,
+        NewFiles_Live_Log,
+        NewFiles_Live_Log_Viewer,
+        DelFiles_Live,
+        DelFiles_Live_Log,
+        DelFiles_Live_Log_Viewer,
+        POLLING_NEWFILE_TIPS,
+        POLLING_NEWFILE_USAGE,
+        Folders_To_Watch_SW,
+        FolderWatch_FolderToMonitor,
+        FileChangeMonitor_ManageFileWatchers,
+        AddNewFolderToWatch,
+        addFolderToWatch,
+        AddEditIgnoreList,
+        IgnoreFromRightClick,
+        Items_To_Backup,
+        Command,
+        Settings_App,
+        Settings_Application,
+        Settings_Common,
+        Settings_CommonFileChangeSettings,
+        Settings_Connectivity,
+        Settings_Network,
+        Settings_MyShares,
+        Settings_NewFiles,
+        Settings_NewFiles_Common,
+        Settings_DelFiles,
+        Actions_CustomComm,
+        Actions_Email,
+        Actions_EventLog,
+        Actions_QuickMove,
+        Actions_Sound,
+        AddAction_ModifyEvent,
+        AddAction_ModifyQuickMove,
+        PlayEmailAction,
+        Available_SMTP_Servers,
+        UsingActionsWhichMustBeConfigured_Email_Configuration,
+        PollingVsLive
+    }
+}
