@@ -14,7 +14,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using Messages = FenriVo.Messaging.StaticMessages.Messages;
+using static FenriVo.Messaging.StaticMessages;
 
 namespace ShareWatcher
 {

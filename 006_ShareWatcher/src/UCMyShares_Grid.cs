@@ -4,7 +4,7 @@ using ShareWatcher.CommonClasses;
 using Dalvador.Controls;
 using ShareWatcher.Common;
 using Extensions;
-using FenriVo.Messaging.StaticMessages;
+using static FenriVo.Messaging.StaticMessages;
 using ShareWatcher.Properties;
 using Alphaleonis.Win32.Filesystem;
 using MeldaRel.External;

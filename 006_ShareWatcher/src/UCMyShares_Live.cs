@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using ShareWatcher.CommonClasses;
 using Dalvador.Controls;
 using ShareWatcher.Common;
-using FenriVo.Messaging.StaticMessages;
+using static FenriVo.Messaging.StaticMessages;
 using ShareWatcher.Properties;
 using Action = Dalvador.Controls.Action;
 namespace ShareWatcher

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Net;
 using FenriVo.Updater;
-using FenriVo.Messaging.StaticMessages;
+using static FenriVo.Messaging.StaticMessages;
 using FenriVo.HelpSystems;
 using FenriVo.NetAPI;
 using ShareWatcher.Common;

@@ -5,8 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Alphaleonis.Win32.Filesystem;
 using FenriVo.CommonClasses;
-using FenriVo.Messaging.Controls;
-using FenriVo.Messaging.StaticMessages;
+using static FenriVo.Messaging.StaticMessages;
 using MeldaRel.External;
 using MeldaRel.Unsafe;
 using ShareWatcher.CommonClasses;
@@ -14,7 +13,6 @@ using ShareWatcher.Common;
 using ShareWatcher.Common.Properties;
 using ShareWatcher.Properties;
 using File = System.IO.File;
-using CommonIOMethods = ShareWatcher.Common.IOMethods;
 
 namespace ShareWatcher.NewFiles
 {

@@ -5,11 +5,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using Dalvador.Controls;
 using FenriVo.CommonClasses;
-using FenriVo.Messaging.StaticMessages;
+using static FenriVo.Messaging.StaticMessages;
 using ShareWatcher.CommonClasses;
 using ShareWatcher.Common;
 using ShareWatcher.Properties;
-using Message = FenriVo.Messaging.StaticMessages.Messages;
 
 namespace ShareWatcher.NewFiles
 {
@@ -153,7 +152,7 @@ namespace ShareWatcher.NewFiles
             if (ucFoldersGrid.grid.SelectedRows.Count == 0)
                 return;
 
-            if (Message.Info_YesNo(Strings.Ask_DeleteFolderWatch) == DialogResult.Yes)
+            if (Messages.Info_YesNo(Strings.Ask_DeleteFolderWatch) == DialogResult.Yes)
             {
                 // Checks are paused for as long as the confirmation's follow-up work runs. The
                 // exception is caught below so that the unpause always runs.
@@ -167,7 +166,7 @@ namespace ShareWatcher.NewFiles
                 }
                 catch (Exception ex)
                 {
-                    Message.Error(Strings.Oops, ex.Message);
+                    Messages.Error(Strings.Oops, ex.Message);
                 }
 
                 MySharesCheckUnPause();
@@ -483,7 +482,7 @@ namespace ShareWatcher.NewFiles
             }
             catch (Exception ex)
             {
-                Message.Error(Strings.ProblemWhileCheckingPaths, ex.Message);
+                Messages.Error(Strings.ProblemWhileCheckingPaths, ex.Message);
 
                 // A failure is reported to listeners as a cancelled check, not a completed one.
                 ak.Cancel = true;

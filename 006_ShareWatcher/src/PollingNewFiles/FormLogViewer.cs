@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using ShareWatcher.Common;
-using ShareWatcher.Verbiage;
 
 namespace ShareWatcher.PollingNewFiles
 {

@@ -1,4 +1,4 @@
-using FenriVo.Messaging.StaticMessages;
+using static FenriVo.Messaging.StaticMessages;
 using MeldaRel.External;
 using MeldaRel.Unsafe;
 using ShareWatcher.Common.Properties;

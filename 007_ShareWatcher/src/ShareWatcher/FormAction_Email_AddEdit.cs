@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using FenriVo.Messaging;
 using ShareWatcher.Common;
 using ShareWatcher.Common.Properties;
-using ShareWatcher.Helpers;
 
 namespace ShareWatcher
 {

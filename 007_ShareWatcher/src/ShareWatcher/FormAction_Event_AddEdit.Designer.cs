@@ -7,19 +7,15 @@ namespace ShareWatcher
 	using System.Windows.Forms;
 	using FenriVo;
 	using FenriVo.CommonClasses;
-	using FenriVo.DataDictionaries;
 	using FenriVo.HelpSystems;
-	using FenriVo.HelpSystems.eUnits;
 	using FenriVo.Messaging;
-	using FenriVo.Messaging.StaticMessages;
-	using FenriVo.Utilities;
+	using static FenriVo.Messaging.StaticMessages;
 	using MeldaRel.External;
 	using MeldaRel.External.DialogWrappers;
 	using MeldaRel.External.HelpSystems;
 	using MeldaRel.Unsafe;
 	using ShareWatcher.Common;
 	using ShareWatcher.Common.Properties;
-	using ShareWatcher.SharedControls;
 
 	// ***********************************************************************
 	//  CLASS: FormAction_Event_AddEdit

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO;
 using FenriVo.Messaging;
 using Microsoft.WindowsAPICodePack.Dialogs;
-using ShareWatcher.Verbiage;
 
 namespace ShareWatcher.Legacy.OldProperties
 {

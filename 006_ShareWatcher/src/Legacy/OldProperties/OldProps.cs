@@ -1,6 +1,5 @@
 using FenriVo.Messaging;
 using Microsoft.WindowsAPICodePack.Dialogs;
-using ShareWatcher.Verbiage;
 using System;
 
 namespace ShareWatcher.Legacy.OldProperties

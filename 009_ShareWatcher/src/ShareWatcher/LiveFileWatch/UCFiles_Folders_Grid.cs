@@ -10,7 +10,7 @@ using ShareWatcher.Common;
 using ShareWatcher.Common.Properties;
 using MeldaRel.External;
 using MeldaRel.Unsafe;
-using FenriVo.Messaging.StaticMessages;
+using static FenriVo.Messaging.StaticMessages;
 using Path = Alphaleonis.Win32.Filesystem.Path;
 
 namespace ShareWatcher.LiveFileWatch
