@@ -1,6 +1,8 @@
 using System;
 
-partial class IgnoreListControl
+namespace ShareWatcher;
+
+partial class UCFilesToIgnore
 {
     /// <summary> 
     /// Required designer variable.

@@ -4,14 +4,16 @@ using System.Linq;
 using System.Windows.Forms;
 using ShareWatcher.Common;
 
+namespace ShareWatcher;
+
 /// <summary>
 /// Custom UserControl for showing the contents of a Files To Ignore dataset.
 /// </summary>
-public partial class IgnoreListControl : BaseControl
+public partial class UCFilesToIgnore : BaseControl
 {
-    private IgnoreRuleStore FilesToIgnore;
+    private IgnoreRows FilesToIgnore;
 
-    public IgnoreListControl()
+    public UCFilesToIgnore()
     {
         InitializeComponent();
         // BaseControl's constructor sets Dock to Fill; this undoes it so the control keeps the
@@ -19,7 +21,7 @@ public partial class IgnoreListControl : BaseControl
         this.Dock = DockStyle.None;
     }
 
-    public void LoadIgnoreFile(IgnoreRuleStore filesToIgnore)
+    public void LoadIgnoreFile(IgnoreRows filesToIgnore)
     {
         FilesToIgnore = filesToIgnore;
         PopulateRows();
@@ -31,16 +33,16 @@ public partial class IgnoreListControl : BaseControl
         RulesGrid.Rows.Clear();
         // Only a null Rows collection counts as no data; a null FilesToIgnore or IgnoreTable
         // throws here.
-        if (FilesToIgnore.IgnoreTable.Rows == null) return;      //no data
+        if (FilesToIgnore.DataTable.Rows == null) return;      //no data
 
-        foreach (IgnoreRow row in FilesToIgnore.IgnoreTable.Rows)
+        foreach (IgnoreRow row in FilesToIgnore.DataTable.Rows)
         {
             // Values must stay in the grid's column order: FileOrFolder, PK, OriginalName,
             // IgnoreType, Rule, Pattern. The enums go in as ints so GetIgnoreRow can cast them
             // back.
             RulesGrid.Rows.Add(
                 new object[] {
-                row.FileOrFolder, row.PrimaryKey, row.OriginalFileOrFolder,
+                row.FileOrFolder, row.PK, row.OriginalFileOrFolder,
                 (int)row.IgnoreType,
                 (int)row.FileToIgnoreRule,
                 row.Pattern 
@@ -60,7 +62,7 @@ public partial class IgnoreListControl : BaseControl
             OriginalFileOrFolder = RulesGrid.Rows[rowindex].Cells[OriginalNameColumn.Name].Value.ToString(),
             FileOrFolder = RulesGrid.Rows[rowindex].Cells[FileOrFolderColumn.Name].Value.ToString(),
             IgnoreType = (IgnoreType) Convert.ToInt32(RulesGrid.Rows[rowindex].Cells[FileOrFolderColumn1.Name].Value),      
-            PrimaryKey = Convert.ToDateTime(RulesGrid.Rows[rowindex].Cells[PKColumn.Name].Value),       
+            PK = Convert.ToDateTime(RulesGrid.Rows[rowindex].Cells[PKColumn.Name].Value),       
             FileToIgnoreRule = (FileToIgnoreRule) Convert.ToInt32(RulesGrid.Rows[rowindex].Cells[Rule.Name].Value),           
             Pattern = RulesGrid.Rows[rowindex].Cells[Pattern.Name].Value.ToString()      
         };

@@ -15,7 +15,7 @@ namespace ShareWatcher.NewFiles
     using ZALBEMEX;
     using ShareWatcher.Common;
     using ShareWatcher.Properties;
-    using AppAction = ShareWatcher.Common.AppAction;
+    using AppAction = ShareWatcher.AppAction;
     using DirectoryInfo = Alphaleonis.Win32.Filesystem.DirectoryInfo;
     using FileType = ZALBEMEX.FileType;
     /// <summary>

@@ -1,6 +1,9 @@
 using System.Windows.Forms;
 using FenriVo.CommonClasses;
 using ShareWatcher;
+using ShareWatcher.Common;
+using ShareWatcher.LiveFileWatch;
+using ShareWatcher.NewFiles;
 
 namespace ShareWatcher
 {
@@ -15,6 +18,8 @@ namespace ShareWatcher
         public delegate void dNewFileDetail(NewFilesLogRow newFilesLogRow);
         public delegate void dOpenNewFile(string SelectedPath,string SelectedFile);
         public delegate void dFolderToWatch(PathToWatchRecord pathToWatchRecord);
+        public delegate void dStatusStripLabel(string aText, bool aShow);
+        public delegate void dLiveFileReported(PathWatcherForLiveType WatchType, LiveFileWatchLogRow fileDetail);
 
 
         /// <summary>
@@ -280,9 +285,166 @@ namespace ShareWatcher
             }
         }
 
+        public static event MethodInvoker Menu_Dashboard_Requested;
+        public static void Menu_Dashboard_Request()
+        {
+            if (Menu_Dashboard_Requested != null)
+            {
+                Menu_Dashboard_Requested();
+            }
+        }
+        public static event dStdMethodEnvokerReturnBool Menu_NewFilesLive_Requested;
+        public static void Menu_NewFilesLive_Request()
+        {
+            if (Menu_NewFilesLive_Requested != null)
+            {
+                Menu_NewFilesLive_Requested();
+            }
+        }
+        public static event dStdMethodEnvokerReturnBool Menu_DelFiles_Requested;
+        public static void Menu_DelFiles_Request()
+        {
+            if (Menu_DelFiles_Requested != null)
+            {
+                Menu_DelFiles_Requested();
+            }
+        }
+        /// <summary>
+        /// The dashboard's way into the new files: Main picks the polled or the live page.
+        /// </summary>
+        public static event MethodInvoker Menu_NewFilesFromDashboard_Requested;
+        public static void Menu_NewFilesFromDashboard_Request()
+        {
+            if (Menu_NewFilesFromDashboard_Requested != null)
+            {
+                Menu_NewFilesFromDashboard_Requested();
+            }
+        }
 
-        
+        public static event dStdInt CountOfDelFilesFoundChanged;
+        public static void ChangeCountOfDelFilesFound(int DelFilesFoundCount)
+        {
+            Globals.CountOfDelFilesFound = DelFilesFoundCount;
+            if (CountOfDelFilesFoundChanged != null)
+            {
+                CountOfDelFilesFoundChanged(DelFilesFoundCount);
+            }
+        }
+        public static event dStdInt FilesAccessedCountDeclared;
+        public static void DeclareFilesAccessedCount(int FilesAccessedCount)
+        {
+            if (FilesAccessedCountDeclared != null)
+            {
+                FilesAccessedCountDeclared(FilesAccessedCount);
+            }
+        }
 
+        /// <summary>
+        /// True pauses the check of the files accessed on my shares, false resumes it.
+        /// </summary>
+        public static event dStdBool MySharesCheckingPaused;
+        public static void RequestMySharesCheckingPause(bool pause)
+        {
+            if (MySharesCheckingPaused != null)
+            {
+                MySharesCheckingPaused(pause);
+            }
+        }
+        /// <summary>
+        /// Passes the cancel state on to the folder searches of the path watchers.
+        /// </summary>
+        public static void Request_PathSearchCancel(bool pause)
+        {
+            EventProvider_ControllingWhichFoldersToSearch.Request_PathSearchCancel(pause);
+        }
 
+        public static event MethodInvoker NewFileLoggingStarted;
+        public static void Notify_NewFileLoggingStarted()
+        {
+            if (NewFileLoggingStarted != null)
+            {
+                NewFileLoggingStarted();
+            }
+        }
+        /// <summary>
+        /// True when the logging ended because it was cancelled.
+        /// </summary>
+        public static event dStdBool NewFileLoggingComplete;
+        public static void Announce_NewFileLoggingComplete(bool CompleteBecauseOfCancel)
+        {
+            if (NewFileLoggingComplete != null)
+            {
+                NewFileLoggingComplete(CompleteBecauseOfCancel);
+            }
+        }
+        public static event MethodInvoker NewFileLoggingCancelRequested;
+        public static void RequestNewFileLoggingCancel()
+        {
+            if (NewFileLoggingCancelRequested != null)
+            {
+                NewFileLoggingCancelRequested();
+            }
+        }
+        public static event dStdInt NewFileFoundLogWriteProgressUpdated;
+        public static void SendNewFileFoundLogWriteProgress(int ProgressPercentage)
+        {
+            if (NewFileFoundLogWriteProgressUpdated != null)
+            {
+                NewFileFoundLogWriteProgressUpdated(ProgressPercentage);
+            }
+        }
+        public static event dOpenNewFile OpenNewFile_Polled_Requested;
+        public static void Request_OpenNewFile_Polled(string SelectedPath, string SelectedFile)
+        {
+            if (OpenNewFile_Polled_Requested != null)
+            {
+                OpenNewFile_Polled_Requested(SelectedPath, SelectedFile);
+            }
+        }
+
+        public static event dStatusStripLabel StatusStripFolders_NewFiles_WriteToLabelPathCheckProgress_Written;
+        public static void StatusStripFolders_NewFiles_WriteToLabelPathCheckProgress(string Text, bool showBusyAnimation)
+        {
+            if (StatusStripFolders_NewFiles_WriteToLabelPathCheckProgress_Written != null)
+            {
+                StatusStripFolders_NewFiles_WriteToLabelPathCheckProgress_Written(Text, showBusyAnimation);
+            }
+        }
+        public static event dStatusStripLabel StatusStripFolders_WriteToLabelFolderDetail_Written;
+        public static void StatusStripFolders_NewFiles_WriteToLabelFolderDetail(string Text, bool Show)
+        {
+            if (StatusStripFolders_WriteToLabelFolderDetail_Written != null)
+            {
+                StatusStripFolders_WriteToLabelFolderDetail_Written(Text, Show);
+            }
+        }
+
+        public static event dStdString FolderOnLine_ForNewOrDeletedFiles;
+        public static void Announce_FolderOnLine_ForNewOrDeletedFiles(string Folder)
+        {
+            if (FolderOnLine_ForNewOrDeletedFiles != null)
+            {
+                FolderOnLine_ForNewOrDeletedFiles(Folder);
+            }
+        }
+        public static event dStdString ProcessingPathToWatchError;
+        public static void Announce_ProcessingPathToWatchError(string ErrorMessage)
+        {
+            if (ProcessingPathToWatchError != null)
+            {
+                ProcessingPathToWatchError(ErrorMessage);
+            }
+        }
+        /// <summary>
+        /// A live watcher saw a file event in a watched folder.
+        /// </summary>
+        public static event dLiveFileReported LiveFileReported;
+        public static void Announce_LiveFileReported(PathWatcherForLiveType WatchType, LiveFileWatchLogRow fileDetail)
+        {
+            if (LiveFileReported != null)
+            {
+                LiveFileReported(WatchType, fileDetail);
+            }
+        }
     }
 }

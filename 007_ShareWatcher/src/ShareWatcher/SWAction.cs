@@ -22,7 +22,8 @@ namespace ShareWatcher
         [XmlIgnore]
         public bool IsTestExecute;
 
-        protected Encryption encryption = new Encryption("ENCRYPTION_KEY_PLACEHOLDER");
+        // Triple DES takes a key of 24 characters.
+        protected Encryption encryption = new Encryption("ENCRYPTION_KEY_PLACEHOLD");
         protected StringBuilder ActionMessageQueue = new StringBuilder();
 
         public abstract void Execute(ActionContent Content);

@@ -140,7 +140,7 @@ namespace ShareWatcher.Common
         {
             RowResult R = new RowResult();
 
-            SearchResult SR = SearchComputers(Row.ComputerName);
+            FoundResult SR = SearchComputers(Row.ComputerName);
             // A name match on the row's own PK is allowed, so a row can be saved with its name
             // unchanged.
             if (!SR.Found || SR.Found && SR.PK == Row.PK)
@@ -245,7 +245,7 @@ namespace ShareWatcher.Common
         {
             RowResult R = new RowResult();
 
-            SearchResult SR = SearchComputers(Row.ComputerName);
+            FoundResult SR = SearchComputers(Row.ComputerName);
             if (!SR.Found)
             {
                 DataTable.AddRow(Row, ImmediateSave, LoadFirst);
@@ -263,9 +263,9 @@ namespace ShareWatcher.Common
         /// <summary>
         /// Returns the first match in row order. PK is left at its default when nothing is found.
         /// </summary>
-        private SearchResult SearchComputers(string ComputerName)
+        private FoundResult SearchComputers(string ComputerName)
         {
-            SearchResult sr = new SearchResult();
+            FoundResult sr = new FoundResult();
 
             foreach (ComputerRow e in DataTable.Rows)
                 if (e.ComputerName.ToLower() == ComputerName.ToLower())

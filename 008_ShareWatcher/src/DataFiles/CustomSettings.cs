@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 using Alphaleonis.Win32.Filesystem;
 using ShareWatcher.Common;
-using GlobalPaths = Common.GlobalPaths;
-using MessageBoxExtensions = OurMessageBox.MessageBoxExtensions;
 
 namespace ShareWatcher.DataFiles
 {
@@ -15,7 +13,7 @@ namespace ShareWatcher.DataFiles
     public class CustomSettings : IDisposable
     {
         private static readonly string SettingsFoldername = "ShareWatcher.Common";
-        private static readonly string SettingsPathOnly = GlobalPaths.StitchInCommonApplicationDataFolder(SettingsFoldername);
+        private static readonly string SettingsPathOnly = FenriVo.CommonClasses.AppGlobals.AppDataPath(SettingsFoldername);
         private static readonly string SettingsPathAndFilename = Path.Combine(SettingsPathOnly, "CustomSettings.xml");
 
         public FenriVo.DataFiles.XMLDataTable<CustomSettingRow> DataTable = new FenriVo.DataFiles.XMLDataTable<CustomSettingRow>();
@@ -27,7 +25,7 @@ namespace ShareWatcher.DataFiles
         /// Lazily creates, initialises and loads the single instance under a lock, so concurrent
         /// first calls load the file once and all callers share one instance.
         /// </summary>
-        public static CustomSettings Settings
+        public static CustomSettings Instance
         {
             get
             {
@@ -43,6 +41,32 @@ namespace ShareWatcher.DataFiles
                 }
             }
         }
+        /// <summary>
+        /// The settings of the single instance: its active row and its Save.
+        /// </summary>
+        public static class Settings
+        {
+            public static CustomSettingRow Default
+            {
+                get { return Instance.Default; }
+            }
+
+            public static void Save()
+            {
+                Instance.Save();
+            }
+        }
+
+        /// <summary>
+        /// How HandleError reports: in a message box, not in the event log.
+        /// </summary>
+        private static readonly ErrorReporting cp = new ErrorReporting();
+        private class ErrorReporting
+        {
+            public bool ShowMessageBox = true;
+            public bool ShowEventLog = false;
+        }
+
         public CustomSettings()
         {
 
@@ -114,7 +138,7 @@ namespace ShareWatcher.DataFiles
                 return;
             if (cp.ShowMessageBox == true)
             {
-                MessageBoxExtensions.User.ShowErrorMessageBox(NiceMessage, ee.Message);
+                FenriVo.Messaging.StaticMessages.Messages.Error(NiceMessage, ee.Message);
                 return;
             }
             if (cp.ShowEventLog == true)

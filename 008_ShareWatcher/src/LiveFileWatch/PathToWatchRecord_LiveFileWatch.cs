@@ -137,6 +137,18 @@ namespace ShareWatcher.LiveFileWatch
         }
 
         /// <summary>
+        /// Sends what the batching actions have collected, enabled or not.
+        /// </summary>
+        public void ExecActions_PurgeBatch()
+        {
+            foreach (SWAction swAction in swActions)
+            {
+                if (swAction.UseBatchOutput)
+                    swAction.PurgeBatch();
+            }
+        }
+
+        /// <summary>
         /// True when any action is a QuickMove or a custom command, the action kinds that need the
         /// file itself to be reachable; false for an empty list.
         /// </summary>

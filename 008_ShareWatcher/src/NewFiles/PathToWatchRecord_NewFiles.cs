@@ -101,6 +101,18 @@ namespace ShareWatcher.NewFiles
             }
         }
 
+        /// <summary>
+        /// Sends what the batching actions have collected, enabled or not.
+        /// </summary>
+        public void ExecActions_PurgeBatch()
+        {
+            foreach (SWAction swAction in swActions)
+            {
+                if (swAction.UseBatchOutput)
+                    swAction.PurgeBatch();
+            }
+        }
+
         public Boolean ActionNeedsFileToBeAvailable()
         {
             foreach (SWAction swAction in swActions)
@@ -159,14 +171,14 @@ namespace ShareWatcher.NewFiles
             return new NetworkCredential(FTP_Username, FTP_Password);
         }
 
-        public void EncryptFields()
+        public void EncryptSensitiveFields()
         {
             FTP_Host = encryption.StringEncrypt(FTP_Host);
             FTP_Username = encryption.StringEncrypt(FTP_Username);
             FTP_Password = encryption.StringEncrypt(FTP_Password);
         }
 
-        public void DecryptFields()
+        public void DecryptSensitiveFields()
         {
             FTP_Host = encryption.StringDecrypt(FTP_Host);
             FTP_Username = encryption.StringDecrypt(FTP_Username);

@@ -7,7 +7,7 @@ using Microsoft.WindowsAPICodePack.Dialogs;
 
 namespace ShareWatcher.Legacy.OldProperties
 {
-    public partial class FormOldProps : FenriVo.Messaging.FormBaseDialog
+    public partial class FormOldProps : FormBaseDialog
     {
         public FormOldProps()
         {

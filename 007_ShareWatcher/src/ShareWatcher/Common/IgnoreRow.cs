@@ -13,13 +13,13 @@ namespace ShareWatcher.Common
         /// The creation time doubles as the key; two rows made within the same second share its
         /// text form and can't be told apart.
         /// </summary>
-        public DateTime PrimaryKey;
+        public DateTime PK;
         
         public bool PKMatch(string Value)
         {
             // Compared as text because the table passes keys as strings; both sides must use the
             // same culture.
-            return (PrimaryKey.ToString() == Value);
+            return (PK.ToString() == Value);
         }
         
         /// <summary>

@@ -1,4 +1,5 @@
 using FenriVo.InterAppCom;
+using FenriVo.UtilityServices;
 using System.ServiceModel;
 
 namespace ShareWatcher.Common
