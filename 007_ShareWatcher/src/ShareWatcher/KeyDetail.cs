@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using FenriVo.DataFiles;
+using MeldaRel.Unsafe;
 
 namespace ShareWatcher
 {
@@ -11,11 +12,22 @@ namespace ShareWatcher
     {
         string FilePath = string.Concat(System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "\\PelviVo\\Key\\");
         public XMLDataTable<KeyDetailRow> DataTable = new XMLDataTable<KeyDetailRow>();
+        string FileName;
 
         public KeyDetail()
         {
             // FilePath ends with a backslash, so the file is named ".CLKey" inside the Key folder.
-            DataTable.Init(FilePath, FilePath + ".CLKey");
+            FileName = FilePath + ".CLKey";
+            DataTable.Init(FilePath, FileName);
+        }
+
+        /// <summary>
+        /// The key file of one product, named after it (e.g. "LiveFileWatch.CLKey"), in the same Key folder.
+        /// </summary>
+        public KeyDetail(eProduct Product)
+        {
+            FileName = FilePath + Product.ToString() + ".CLKey";
+            DataTable.Init(FilePath, FileName);
         }
 
         /// <summary>
@@ -46,6 +58,12 @@ namespace ShareWatcher
         {  
                 // Saves immediately and does not reload first.
                 DataTable.AddRow(Row, true, false);
+        }
+
+        public void DeleteLicenseFile()
+        {
+            if (System.IO.File.Exists(FileName))
+                System.IO.File.Delete(FileName);
         }
     }
 }

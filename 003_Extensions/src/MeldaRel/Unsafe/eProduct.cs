@@ -23,6 +23,12 @@ namespace MeldaRel.Unsafe
         ShareWatcher_Plugin_Live_DelFiles_Trial,
         QuickMove_Plugin_Automation,
         QuickMove_Plugin_Automation_Trial,
+        ShareWatcherCmdLine,
+        LiveFileWatch,
+        NewFilesWatch,
+        FilesWatched,
+        DeletedFileWatch,
+        AllMyServices,
     }
 
 }
