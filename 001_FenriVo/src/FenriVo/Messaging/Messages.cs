@@ -6,7 +6,7 @@ namespace FenriVo.Messaging
     /// Shared instances used throughout the library. Messages resolves to this field, so the
     /// support prompts below always use FormBaseMessageBox, whatever T the calling instance has.
     /// </summary>
-    public static class StaticMessages
+    public static partial class StaticMessages
     {
         public static ShortMessages<FormBaseShortMessageBox> ShortMessages = new ShortMessages<FormBaseShortMessageBox>();
         public static Messages<FormBaseMessageBox> Messages = new Messages<FormBaseMessageBox>();

@@ -277,5 +277,665 @@ namespace ShareWatcher.Common.Properties {
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
+        
+        public static global::System.Drawing.Bitmap FilterNo26 {
+            get {
+                object obj = ResourceManager.GetObject("FilterNo26", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static global::System.Drawing.Bitmap FilterYes26 {
+            get {
+                object obj = ResourceManager.GetObject("FilterYes26", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static global::System.Drawing.Bitmap FolderStatusDisabled {
+            get {
+                object obj = ResourceManager.GetObject("FolderStatusDisabled", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static global::System.Drawing.Bitmap FolderStatusError {
+            get {
+                object obj = ResourceManager.GetObject("FolderStatusError", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static global::System.Drawing.Bitmap FolderStatusOnline {
+            get {
+                object obj = ResourceManager.GetObject("FolderStatusOnline", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static global::System.Drawing.Bitmap FolderStatusUnknown {
+            get {
+                object obj = ResourceManager.GetObject("FolderStatusUnknown", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static global::System.Drawing.Bitmap Help_16 {
+            get {
+                object obj = ResourceManager.GetObject("Help_16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static global::System.Drawing.Bitmap k {
+            get {
+                object obj = ResourceManager.GetObject("k", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static global::System.Drawing.Bitmap l {
+            get {
+                object obj = ResourceManager.GetObject("l", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static global::System.Drawing.Bitmap m {
+            get {
+                object obj = ResourceManager.GetObject("m", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static global::System.Drawing.Bitmap n {
+            get {
+                object obj = ResourceManager.GetObject("n", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static global::System.Drawing.Icon QuickMove {
+            get {
+                object obj = ResourceManager.GetObject("QuickMove", resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The folder can only be opened when it is online or disabled..
+        /// </summary>
+        public static string eCantOpenURL {
+            get {
+                return ResourceManager.GetString("eCantOpenURL", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The changes to the file names could not be updated..
+        /// </summary>
+        public static string eErrorUpdatingFilenameChanges {
+            get {
+                return ResourceManager.GetString("eErrorUpdatingFilenameChanges", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ~$.
+        /// </summary>
+        public static string str_FolderIgnoreHelix {
+            get {
+                return ResourceManager.GetString("str_FolderIgnoreHelix", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Waiting for .
+        /// </summary>
+        public static string str_Fwait {
+            get {
+                return ResourceManager.GetString("str_Fwait", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to thumbs.db.
+        /// </summary>
+        public static string str_ThumbsDatabase {
+            get {
+                return ResourceManager.GetString("str_ThumbsDatabase", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to  to become available....
+        /// </summary>
+        public static string str_WaitSuffix {
+            get {
+                return ResourceManager.GetString("str_WaitSuffix", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8549.
+        /// </summary>
+        public static string Text_8549 {
+            get {
+                return ResourceManager.GetString("Text_8549", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8627.
+        /// </summary>
+        public static string Text_8627 {
+            get {
+                return ResourceManager.GetString("Text_8627", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8632.
+        /// </summary>
+        public static string Text_8632 {
+            get {
+                return ResourceManager.GetString("Text_8632", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8639.
+        /// </summary>
+        public static string Text_8639 {
+            get {
+                return ResourceManager.GetString("Text_8639", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8710.
+        /// </summary>
+        public static string Text_8710 {
+            get {
+                return ResourceManager.GetString("Text_8710", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8734.
+        /// </summary>
+        public static string Text_8734 {
+            get {
+                return ResourceManager.GetString("Text_8734", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8740.
+        /// </summary>
+        public static string Text_8740 {
+            get {
+                return ResourceManager.GetString("Text_8740", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8759.
+        /// </summary>
+        public static string Text_8759 {
+            get {
+                return ResourceManager.GetString("Text_8759", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8780.
+        /// </summary>
+        public static string Text_8780 {
+            get {
+                return ResourceManager.GetString("Text_8780", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8794.
+        /// </summary>
+        public static string Text_8794 {
+            get {
+                return ResourceManager.GetString("Text_8794", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8804.
+        /// </summary>
+        public static string Text_8804 {
+            get {
+                return ResourceManager.GetString("Text_8804", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8814.
+        /// </summary>
+        public static string Text_8814 {
+            get {
+                return ResourceManager.GetString("Text_8814", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8819.
+        /// </summary>
+        public static string Text_8819 {
+            get {
+                return ResourceManager.GetString("Text_8819", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8848.
+        /// </summary>
+        public static string Text_8848 {
+            get {
+                return ResourceManager.GetString("Text_8848", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8859.
+        /// </summary>
+        public static string Text_8859 {
+            get {
+                return ResourceManager.GetString("Text_8859", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8873.
+        /// </summary>
+        public static string Text_8873 {
+            get {
+                return ResourceManager.GetString("Text_8873", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8891.
+        /// </summary>
+        public static string Text_8891 {
+            get {
+                return ResourceManager.GetString("Text_8891", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8962.
+        /// </summary>
+        public static string Text_8962 {
+            get {
+                return ResourceManager.GetString("Text_8962", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 8970.
+        /// </summary>
+        public static string Text_8970 {
+            get {
+                return ResourceManager.GetString("Text_8970", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9000.
+        /// </summary>
+        public static string Text_9000 {
+            get {
+                return ResourceManager.GetString("Text_9000", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9097.
+        /// </summary>
+        public static string Text_9097 {
+            get {
+                return ResourceManager.GetString("Text_9097", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9106.
+        /// </summary>
+        public static string Text_9106 {
+            get {
+                return ResourceManager.GetString("Text_9106", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9116.
+        /// </summary>
+        public static string Text_9116 {
+            get {
+                return ResourceManager.GetString("Text_9116", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9130.
+        /// </summary>
+        public static string Text_9130 {
+            get {
+                return ResourceManager.GetString("Text_9130", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9141.
+        /// </summary>
+        public static string Text_9141 {
+            get {
+                return ResourceManager.GetString("Text_9141", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9153.
+        /// </summary>
+        public static string Text_9153 {
+            get {
+                return ResourceManager.GetString("Text_9153", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9160.
+        /// </summary>
+        public static string Text_9160 {
+            get {
+                return ResourceManager.GetString("Text_9160", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9175.
+        /// </summary>
+        public static string Text_9175 {
+            get {
+                return ResourceManager.GetString("Text_9175", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9211.
+        /// </summary>
+        public static string Text_9211 {
+            get {
+                return ResourceManager.GetString("Text_9211", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9338.
+        /// </summary>
+        public static string Text_9338 {
+            get {
+                return ResourceManager.GetString("Text_9338", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9356.
+        /// </summary>
+        public static string Text_9356 {
+            get {
+                return ResourceManager.GetString("Text_9356", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9372.
+        /// </summary>
+        public static string Text_9372 {
+            get {
+                return ResourceManager.GetString("Text_9372", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9386.
+        /// </summary>
+        public static string Text_9386 {
+            get {
+                return ResourceManager.GetString("Text_9386", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9442.
+        /// </summary>
+        public static string Text_9442 {
+            get {
+                return ResourceManager.GetString("Text_9442", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9479.
+        /// </summary>
+        public static string Text_9479 {
+            get {
+                return ResourceManager.GetString("Text_9479", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9603.
+        /// </summary>
+        public static string Text_9603 {
+            get {
+                return ResourceManager.GetString("Text_9603", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 9625.
+        /// </summary>
+        public static string Text_9625 {
+            get {
+                return ResourceManager.GetString("Text_9625", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11038.
+        /// </summary>
+        public static string Text_11038 {
+            get {
+                return ResourceManager.GetString("Text_11038", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11079.
+        /// </summary>
+        public static string Text_11079 {
+            get {
+                return ResourceManager.GetString("Text_11079", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11083.
+        /// </summary>
+        public static string Text_11083 {
+            get {
+                return ResourceManager.GetString("Text_11083", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11101.
+        /// </summary>
+        public static string Text_11101 {
+            get {
+                return ResourceManager.GetString("Text_11101", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11114.
+        /// </summary>
+        public static string Text_11114 {
+            get {
+                return ResourceManager.GetString("Text_11114", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11217.
+        /// </summary>
+        public static string Text_11217 {
+            get {
+                return ResourceManager.GetString("Text_11217", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11241.
+        /// </summary>
+        public static string Text_11241 {
+            get {
+                return ResourceManager.GetString("Text_11241", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11286.
+        /// </summary>
+        public static string Text_11286 {
+            get {
+                return ResourceManager.GetString("Text_11286", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11314.
+        /// </summary>
+        public static string Text_11314 {
+            get {
+                return ResourceManager.GetString("Text_11314", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11329.
+        /// </summary>
+        public static string Text_11329 {
+            get {
+                return ResourceManager.GetString("Text_11329", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11346.
+        /// </summary>
+        public static string Text_11346 {
+            get {
+                return ResourceManager.GetString("Text_11346", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11396.
+        /// </summary>
+        public static string Text_11396 {
+            get {
+                return ResourceManager.GetString("Text_11396", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11403.
+        /// </summary>
+        public static string Text_11403 {
+            get {
+                return ResourceManager.GetString("Text_11403", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11427.
+        /// </summary>
+        public static string Text_11427 {
+            get {
+                return ResourceManager.GetString("Text_11427", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11445.
+        /// </summary>
+        public static string Text_11445 {
+            get {
+                return ResourceManager.GetString("Text_11445", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11459.
+        /// </summary>
+        public static string Text_11459 {
+            get {
+                return ResourceManager.GetString("Text_11459", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11492.
+        /// </summary>
+        public static string Text_11492 {
+            get {
+                return ResourceManager.GetString("Text_11492", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11498.
+        /// </summary>
+        public static string Text_11498 {
+            get {
+                return ResourceManager.GetString("Text_11498", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11573.
+        /// </summary>
+        public static string Text_11573 {
+            get {
+                return ResourceManager.GetString("Text_11573", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11731.
+        /// </summary>
+        public static string Text_11731 {
+            get {
+                return ResourceManager.GetString("Text_11731", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 11775.
+        /// </summary>
+        public static string Text_11775 {
+            get {
+                return ResourceManager.GetString("Text_11775", resourceCulture);
+            }
+        }
     }
 }

@@ -1,0 +1,11 @@
+/// <summary>
+/// The program's hidden-string lookup (number to text). Its table is not part of this source,
+/// so the key itself is given back as the text.
+/// </summary>
+internal static class b
+{
+    internal static string a(int key)
+    {
+        return key.ToString();
+    }
+}
