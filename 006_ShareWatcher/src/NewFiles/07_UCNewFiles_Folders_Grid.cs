@@ -11,7 +11,6 @@ using MeldaRel.Unsafe;
 using ShareWatcher.CommonClasses;
 using ShareWatcher.Common;
 using ShareWatcher.Common.Properties;
-using ShareWatcher.Properties;
 using File = System.IO.File;
 
 namespace ShareWatcher.NewFiles

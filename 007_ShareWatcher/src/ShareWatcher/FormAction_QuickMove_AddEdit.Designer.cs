@@ -12,8 +12,6 @@ namespace ShareWatcher
 	using FenriVo.Messaging;
 	using static FenriVo.Messaging.StaticMessages;
 	using MeldaRel.External;
-	using MeldaRel.External.DialogWrappers;
-	using MeldaRel.External.HelpSystems;
 	using MeldaRel.Unsafe;
 	using ShareWatcher.Common;
     using ShareWatcher.Common.Properties;
