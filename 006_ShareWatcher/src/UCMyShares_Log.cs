@@ -34,9 +34,7 @@ namespace ShareWatcher
             // disposes mLog without a null check.
             this.mLog = new MySharesLog(1000000, 180);
             this.mLog.FileArchived += new MethodInvoker(Log_FileArchived);
-            // The day-only date flag here matches the one passed to AddRow, so loaded and added
-            // rows are stored with the same date format.
-            this.mLog.Load(makeDateStringSQLDateDayOnly: true);
+            this.mLog.Load();
 
             mGrid.PrepForLog();
 
@@ -111,7 +109,7 @@ namespace ShareWatcher
             // Each access is shown in the grid, appended to the live log and saved, and only then
             // passed on as written to the log.
             mGrid.WriteToGrid(aAccessedItem);
-            this.mLog.AddRow(aAccessedItem, makeDateStringSQLDateDayOnly: true, saveTable: true);
+            this.mLog.AddRow(aAccessedItem, ImmediateSave: true, LoadFirst: false);
             // Reset becomes available once the grid holds at least one row; LogView_Reset disables
             // it again.
             acLogReset.Enabled = true;

@@ -16,7 +16,16 @@ namespace ShareWatcher.Common
     {
         Notset,
         WinFileShare,
-        FTP
+        FTP,
+        // The folder dialog, the search and the grid name a local or network folder and an FTP
+        // folder so.
+        Folder = WinFileShare,
+        Local = WinFileShare,
+        LocalNetworkPath = WinFileShare,
+        FtpFolder = FTP,
+        Static,
+        Dynamic,
+        Web
     }
 
 
@@ -48,7 +57,10 @@ namespace ShareWatcher.Common
         FileSizeChanged_Live,
         Computers,
         All,
-        Error
+        Error,
+        // The polled new-files module, as its data files and its folder dialog name it.
+        NewFiles = NewFiles_Polled,
+        Watcher = NewFiles_Polled
     }
 
 
@@ -79,6 +91,10 @@ namespace ShareWatcher.NewFiles
     {
         Unknown,
         NewButCopyCompleteNotVerified,
-        NewAndCopyComplete
+        NewAndCopyComplete,
+        // The search's names for the two stages a new file goes through.
+        None = Unknown,
+        Stage1 = NewButCopyCompleteNotVerified,
+        Stage2 = NewAndCopyComplete
     }
 }

@@ -572,7 +572,7 @@ namespace ShareWatcher.NewFiles
             }
         }
 
-        public BasicFileInfo_NewFiles FindFileInFileListFromFullName(List<BasicFileInfo_NewFiles> pFileList,
+        public BasicFileInfo_NewFiles FindFileInFileListFromFullName(IEnumerable<BasicFileInfo_NewFiles> pFileList,
                                                           string pFullName)
         {
             // Case-insensitive match; SingleOrDefault throws if two entries differ only by case.

@@ -1,6 +1,6 @@
 namespace FenriVo.CommonClasses
 {
-    public static class Environment
+    internal static class Environment
     {
         /// <summary>
         /// The library's own name, used as the title of its messages.

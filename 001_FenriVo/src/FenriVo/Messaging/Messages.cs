@@ -207,8 +207,10 @@ namespace FenriVo.Messaging
     }
 }
 
-namespace FenriVo.Messaging.FenriVo.Messaging.Globals
+namespace FenriVo.Messaging
 {
+    // Globals.MessageParts is a type path, so that `using FenriVo.Messaging;` reaches it too.
+    public static partial class Globals {
     public static class MessageParts
     {
         /// <summary>
@@ -243,4 +245,5 @@ namespace FenriVo.Messaging.FenriVo.Messaging.Globals
             return p_String;
         }
     }
+}
 }

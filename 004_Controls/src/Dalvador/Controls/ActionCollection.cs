@@ -19,6 +19,12 @@ namespace Dalvador.Controls
             return act;
         }
 
+        public void AddRange(Action[] Acts)
+        {
+            foreach (Action act in Acts)
+                Add(act);
+        }
+
         public void Remove(Action Act)
         {
             InnerList.Remove(Act);

@@ -14,6 +14,10 @@ namespace ShareWatcher.Common
     {
         Add = 0,
         Edit,
-        Copy
+        Copy,
+        // Other names the forms use: a new record, a copy of an existing one.
+        AddNew = Add,
+        AddExisting = Copy,
+        Clone = Copy
     }
 }

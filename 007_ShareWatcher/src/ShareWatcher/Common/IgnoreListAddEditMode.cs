@@ -9,6 +9,10 @@ namespace ShareWatcher.Common
         Edit,
         QuickAddFile,
         QuickAddFolder,
-        QuickAddPattern
+        QuickAddPattern,
+        // The skip menu of the shares grid: skip a file, its folder, or add any rule.
+        SkipFile = QuickAddFile,
+        SkipFolder = QuickAddFolder,
+        Everything = Add
     }
 }

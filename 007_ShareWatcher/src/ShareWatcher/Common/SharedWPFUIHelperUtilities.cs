@@ -11,7 +11,16 @@ namespace ShareWatcher.Common
     public enum eUCLogMode
     {
         Normal = 0,
-        PopUpLogViewer
+        PopUpLogViewer,
+        // The log pages' names for the page in the main window and for the log viewer dialog.
+        Live = Normal,
+        MyShares = Normal,
+        LogViewingDisplay = Normal,
+        WatchForNewFiles = Normal,
+        Dialog = PopUpLogViewer,
+        Archive = PopUpLogViewer,
+        LogViewingFileOnly = PopUpLogViewer,
+        View = PopUpLogViewer
     }   
     public enum DefaultNewFilesPage
     {
