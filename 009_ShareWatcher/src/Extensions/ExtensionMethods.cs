@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Extensions
 {
-    public static class ExtensionMethods
+    public static partial class ExtensionMethods
     {
         /// <summary>
         /// Builds one record per file, keeping the input order; an empty list gives an empty list.

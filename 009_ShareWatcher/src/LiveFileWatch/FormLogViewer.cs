@@ -24,7 +24,7 @@ namespace LiveFileWatch
             // Prep must run before LoadCurrentLog so the control knows which application and
             // watcher it reads, and opens in view mode.
             mcUCFiles_Log.Prep(liveFile_Application, pathWatcher, eUCLogMode.View);
-            mcUCFiles_Log.LoadCurrentLog();
+            mcUCFiles_Log.LoadLogData();
             SetIcon(liveFile_Application);
         }
         private void SetIcon(LiveFile_Application liveFile_Application)

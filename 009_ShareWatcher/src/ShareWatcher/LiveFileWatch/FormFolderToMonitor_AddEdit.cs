@@ -8,7 +8,6 @@ using MeldaRel.External;
 using FenriVo.Messaging;
 
 using ShareWatcher.Common;
-using FenriVo.Controls;
 
 namespace ShareWatcher.LiveFileWatch
 {
@@ -51,7 +50,7 @@ namespace ShareWatcher.LiveFileWatch
                     pathToWatchRecordToAdd = new PathToWatchRecord_LiveFileWatch();
                     SetupForPathType(PathType.Static);
                     break;
-                case FormOpenType.Clone:
+                case FormOpenType.Copy:
                     Text = "Add Clone to Monitor";
                     pathToWatchRecordToAdd = pPathToWatchRecord.Clone();
                     LoadValues(pathToWatchRecordToAdd);
@@ -250,7 +249,7 @@ namespace ShareWatcher.LiveFileWatch
                 switch (_formOpenType)
                 {
                     case FormOpenType.Add:
-                    case FormOpenType.Clone:
+                    case FormOpenType.Copy:
                         _pathWatcher.DataFile.AddRow(pathToWatchRecordToAdd, true, false);
                         break;
                     case FormOpenType.Edit:

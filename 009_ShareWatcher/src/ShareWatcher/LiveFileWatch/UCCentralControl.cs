@@ -33,14 +33,14 @@ namespace ShareWatcher.LiveFileWatch
 		/// </summary>
 		private void btn_ClearLogFile_Click(object sender, EventArgs e)
 		{
-			Properties.Settings.NewFilesFolderPanelHeight_Live = 0;
-			Properties.Settings.DelFilesFolderPanelHeight_Live = 0;
-			Properties.Settings.AccessedFilesFolderPanelHeight_Live = 0;
-			Properties.Settings.AttrChangedFolderPanelHeight_Live = 0;
-			Properties.Settings.EditedFilesFolderPanelHeight_Live = 0;
-			Properties.Settings.RenamedFilesFolderPanelHeight_Live = 0;
-			Properties.Settings.SecurityChangedFolderPanelHeight_Live = 0;
-			Properties.Settings.SizeChangedFolderPanelHeight_Live = 0;
+			ShareWatcher.Common.Properties.Settings.Default.NewFilesFolderPanelHeight_Live = 0;
+			ShareWatcher.Common.Properties.Settings.Default.DelFilesFolderPanelHeight_Live = 0;
+			ShareWatcher.Common.Properties.Settings.Default.AccessedFilesFolderPanelHeight_Live = 0;
+			ShareWatcher.Common.Properties.Settings.Default.AttrChangedFolderPanelHeight_Live = 0;
+			ShareWatcher.Common.Properties.Settings.Default.EditedFilesFolderPanelHeight_Live = 0;
+			ShareWatcher.Common.Properties.Settings.Default.RenamedFilesFolderPanelHeight_Live = 0;
+			ShareWatcher.Common.Properties.Settings.Default.SecurityChangedFolderPanelHeight_Live = 0;
+			ShareWatcher.Common.Properties.Settings.Default.SizeChangedFolderPanelHeight_Live = 0;
 		}
 
 		private void btn_CopyClipboard_Click(object sender, EventArgs e)

@@ -13,7 +13,7 @@ using CommonSettings = ShareWatcher.Common.Properties.Settings;
 
 namespace ShareWatcher.LiveFileWatch
 {
-    public partial class UCFiles_Log : BaseUserControl
+    public partial class UCFiles_Log : CommonClasses.UCBase
     {
 
         /// <summary>
@@ -21,18 +21,18 @@ namespace ShareWatcher.LiveFileWatch
         /// called.
         /// </summary>
         private PathWatcher _pathWatcher;
-        private LiveFileApplication _globalMode;
+        private LiveFile_Application _globalMode;
         private bool _PlugInClosed = false;
-        private LiveFileLogBuffer _Worker;
+        private LiveFileWatchLog _Worker;
         private int Note_TimeTakenForAudit;
-        public static event dExtAppNavRequest ExternalAppLogRequest;
+        public static event MethodInvoker ExternalAppLogRequest;
 
         /// <summary>
         /// Wires this panel to one watcher. Several of the events are static and shared by every
         /// panel, so each subscription here has a matching removal in Dispose. Without it, the
         /// static events would keep this control alive and keep calling into it after disposal.
         /// </summary>
-        public void Prep(LiveFileApplication liveFile_Application, PathWatcher pathWatcher, WatchMode Mode)
+        public void Prep(LiveFile_Application liveFile_Application, PathWatcher pathWatcher, eUCLogMode Mode)
         {
             _globalMode = liveFile_Application;
             _pathWatcher = pathWatcher;
@@ -46,9 +46,9 @@ namespace ShareWatcher.LiveFileWatch
             EventLogWatcher.AuditInfoCollected += PathWatcher_AuditInfoCollected;
             // The worker buffers log rows for this watcher type. Its WorkToDo event clears the
             // grid.
-            _Worker = new LiveFileLogBuffer(pathWatcher.PathWatcherForLiveType, 1000000, 180);
-            _Worker.WorkToDo += _Worker_WorkToDo;
-            _Worker.Start(true);
+            _Worker = new LiveFileWatchLog(pathWatcher.PathWatcherForLiveType, 1000000, 180);
+            _Worker.FileArchived += _Worker_WorkToDo;
+            _Worker.Load(true);
             // Runs last, so the mode is applied only after every handler and the worker are in
             // place.
             HandleModeChange(liveFile_Application, Mode);
@@ -64,7 +64,7 @@ namespace ShareWatcher.LiveFileWatch
             {
                 components.Dispose();
             }
-            _Worker.WorkToDo -= _Worker_WorkToDo;
+            _Worker.FileArchived -= _Worker_WorkToDo;
             // When the plug-in has closed, Settings_PlugInClosedRequest has already detached
             // FileFound, so it is skipped here.
             if (!_PlugInClosed)
@@ -347,7 +347,7 @@ namespace ShareWatcher.LiveFileWatch
         /// </summary>
         internal void LoadLogData()
         {
-            using (LiveFileLogBuffer log = new LiveFileLogBuffer(LFDataFiles.GetLogDataFile(_pathWatcher.PathWatcherForLiveType)))
+            using (LiveFileWatchLog log = new LiveFileWatchLog(LFDataFiles.GetLogDataFile(_pathWatcher.PathWatcherForLiveType)))
             {
                 LoadGrid(log);
             }
@@ -359,7 +359,7 @@ namespace ShareWatcher.LiveFileWatch
         /// </summary>
         private void _Worker_WorkToDo()
         {
-            ThreadUtil.Sleep(10);
+            System.Threading.Thread.Sleep(10);
             ClearDisplayLog();
         }
 
@@ -368,7 +368,7 @@ namespace ShareWatcher.LiveFileWatch
             // The row is shown first and then handed to the buffer. The trailing flags are passed
             // as they stand.
             PrintGridLine(LogRow);
-            _Worker.Add_WorkItem(LogRow, true, false);
+            _Worker.AddRow(LogRow, true, false);
         }
 
         private delegate void AddLogRowDelegate(LiveFileWatchLogRow LogRow);
@@ -501,11 +501,11 @@ namespace ShareWatcher.LiveFileWatch
         /// Start(false) is called before Data is read. Rows come out in reverse order, because
         /// PrintGridLine inserts each one at the top.
         /// </summary>
-        private void LoadGrid(LiveFileLogBuffer Log)
+        private void LoadGrid(LiveFileWatchLog Log)
         {
             LogGrid.Rows.Clear();
-            Log.Start(false);
-            foreach (LiveFileWatchLogRow LogRow in Log.Data.Rows)
+            Log.Load(false);
+            foreach (LiveFileWatchLogRow LogRow in Log.DataTable.Rows)
             {
                 PrintGridLine(LogRow);
             }
@@ -590,7 +590,7 @@ namespace ShareWatcher.LiveFileWatch
                 Alphaleonis.Win32.Filesystem.FileInfo fi = new Alphaleonis.Win32.Filesystem.FileInfo(SaveCSVFile.FileName);
                 CommonSettings.Default.LastFolderPath_CSVExport = fi.DirectoryName;
                 CommonSettings.Default.Save();
-                RecentFolderTracker.OpenFolderInExplorer(Alphaleonis.Win32.Filesystem.Path.GetDirectoryName(SaveCSVFile.FileName));
+                Globals.OpenFileLocation(Alphaleonis.Win32.Filesystem.Path.GetDirectoryName(SaveCSVFile.FileName));
             }
         }
 
@@ -599,8 +599,8 @@ namespace ShareWatcher.LiveFileWatch
         /// </summary>
         private void ClearDisplay_Click(object sender, EventArgs e)
         {
-            LiveFileApplication curMode = _globalMode;
-            if (curMode != LiveFileApplication.None)
+            LiveFile_Application curMode = _globalMode;
+            if (curMode != LiveFile_Application.None)
             {
                 return;
             }

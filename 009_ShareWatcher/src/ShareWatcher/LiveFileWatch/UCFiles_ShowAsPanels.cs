@@ -12,7 +12,7 @@ namespace ShareWatcher.LiveFileWatch
 
 		private PathWatcher PathWatcher;
 
-		public UCWatcher_FileChanged liveFile_Application;
+		public LiveFile_Application liveFile_Application;
 
 		private PathWatcherForLiveType PathWatcherForLiveType;
 
@@ -30,7 +30,7 @@ namespace ShareWatcher.LiveFileWatch
 
 		private ToolTip toolTip1;
 
-		private readonly UCFiles_LiveView UCFiles_LiveView = new UCFiles_LiveView();
+		private readonly UCFiles_Folders UCFiles_LiveView = new UCFiles_Folders();
 
 		private readonly UCFiles_Log UCFiles_Log = new UCFiles_Log();
 
@@ -151,6 +151,22 @@ namespace ShareWatcher.LiveFileWatch
 			UCFiles_Log.BringToFront();
 		}
 
+		/// <summary>
+		/// Wires the page as UCFiles_ShowAsTabs.Prep does: one watcher shared by the folders pane on
+		/// top and the log below. Must run once, before Dispose.
+		/// </summary>
+		public void Prep(LiveFile_Application liveFile_Application, PathWatcherForLiveType pathWatcherForLiveType, IgnoreRows ignoreList)
+		{
+			this.liveFile_Application = liveFile_Application;
+			PathWatcherForLiveType = pathWatcherForLiveType;
+			PathWatcher = new PathWatcher(pathWatcherForLiveType, ignoreList);
+			PathWatcher.StatusStripUpdated += lblInfoUpDate;
+			UCFiles_LiveView.Prep(liveFile_Application, PathWatcher);
+			UCFiles_Log.Prep(liveFile_Application, PathWatcher, eUCLogMode.WatchForNewFiles);
+			restoreSplitter();
+			LiveEvents_Prepped_Set(PathWatcher, pathWatcherForLiveType);
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)
@@ -172,6 +188,7 @@ namespace ShareWatcher.LiveFileWatch
 			this.panel4 = new System.Windows.Forms.Panel();
 			this.splitter1 = new System.Windows.Forms.Splitter();
 			this.panel3 = new System.Windows.Forms.Panel();
+			this.lblInfo = new System.Windows.Forms.Label();
 			panel2.SuspendLayout();
 			base.SuspendLayout();
 			panel2.Controls.Add(this.panel4);
@@ -204,7 +221,11 @@ namespace ShareWatcher.LiveFileWatch
 			this.panel3.Size = new System.Drawing.Size(1441, 115);
 			this.panel3.TabIndex = 0;
 			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+			this.lblInfo.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.lblInfo.Name = "lblInfo";
+			this.lblInfo.Visible = false;
 			base.Controls.Add(panel2);
+			base.Controls.Add(this.lblInfo);
 			base.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			base.Name = "UCFiles_ShowAsPanels";
 			base.Size = new System.Drawing.Size(1441, 903);

@@ -14,7 +14,7 @@ namespace ShareWatcher.LiveFileWatch.AddEdit
                 AddActionRow(swAction);
             }
 
-            PathWatcherForLiveType liveType = pathWatcher.LiveType;
+            PathWatcherForLiveType liveType = pathWatcher.PathWatcherForLiveType;
             // Relies on the declared order of PathWatcherForLiveType: every mode after Standard up
             // to LiveMoveAll blocks the Nagios add action. Reordering the enum changes which modes
             // are blocked.
@@ -76,7 +76,7 @@ namespace ShareWatcher.LiveFileWatch.AddEdit
             SWActionQuickMove quickMoveAction = new SWActionQuickMove();
             if (UsePopup)
             {
-                using (PathWatchListPanel dialog = new PathWatchListPanel(DialogOperation.Add, quickMoveAction))
+                using (FormAction_QuickMove_AddEdit dialog = new FormAction_QuickMove_AddEdit(FormOpenType.Add, quickMoveAction))
                 {
                     // A cancelled dialog adds nothing to the grid or the list.
                     if (dialog.ShowDialog() != DialogResult.OK)

@@ -4,7 +4,7 @@ namespace ShareWatcher.LiveFileWatch.AddEdit
     using System.Drawing;
     using System.Windows.Forms;
 
-    public partial class UCActions : BaseUserControl
+    public partial class UCActions : CommonClasses.UCBase
     {
         #region Private-Fields
 
