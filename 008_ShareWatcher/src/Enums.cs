@@ -39,7 +39,30 @@ namespace ShareWatcher.Common
         ChangedFiles_Access,
         ChangedFiles_Edited,
         ChangedFiles_Security,
-        ChangedFiles_Attributes
+        ChangedFiles_Attributes,
+        FolderWatcher,
+        FileWatcher,
+        ShareWatcher_FolderToWatch,
+        ShareWatcher_ItemToBackup,
+        Standard,
+        LiveMoveAll,
+        // The names the live pages, their grids and Main give the same watches.
+        ForNewFiles = NewFiles,
+        FilesCreated = NewFiles,
+        ForDeletedFiles = DeletedFiles,
+        FilesDeleted = DeletedFiles,
+        FileDeleted = DeletedFiles,
+        FilesWatched = DeletedFiles,
+        FilesAccessed = ChangedFiles_Access,
+        FilesAttributeChanged = ChangedFiles_Attributes,
+        FilesAttributesChanged = ChangedFiles_Attributes,
+        FilesChanged = ChangedFiles_Edited,
+        FilesWritten = ChangedFiles_Edited,
+        FilesRenamed = ChangedFiles_Renamed,
+        FilesSecurityChanged = ChangedFiles_Security,
+        SecurityChanged = ChangedFiles_Security,
+        FilesSizeChanged = ChangedFiles_Size,
+        SizeChanged = ChangedFiles_Size
     }
 
 

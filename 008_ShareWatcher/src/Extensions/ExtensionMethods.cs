@@ -4,7 +4,7 @@ using ShareWatcher.Common;
 namespace Extensions
 {
 
-   public static class ExtensionMethods
+   public static partial class ExtensionMethods
    {
       public static string Descr(this PathWatcherForLiveType LiveType)
       {

@@ -189,6 +189,10 @@ namespace ShareWatcher.LiveFileWatch
         public BasicFileInfo_LiveFileWatchFile()
         {
         }
+        public BasicFileInfo_LiveFileWatchFile(string FileName, string FullName, long FileSize)
+            : this(FileName, FullName, FileSize, null, null)
+        {
+        }
         public BasicFileInfo_LiveFileWatchFile(string FileName, string FullName, long FileSize, string Username, string ChangeDetail)
         {
             this.FileName = FileName;

@@ -6,6 +6,13 @@ namespace ShareWatcher.Common
     public enum LiveFile_Application 
     {
         ShareWatcher =0,
-        QuickMove
+        QuickMove,
+        WatchForNewFiles_Advanced,
+        FolderWatcher,
+        LiveFileCopy,
+        None,
+        // ShareWatcher's own live files, as Main and the live grids name them.
+        WatchForNewFiles_Easy = ShareWatcher,
+        LiveFiles = ShareWatcher
     }
 }

@@ -50,7 +50,7 @@ namespace ShareWatcher.LiveFileWatch
                     pathToWatchRecordToAdd = new PathToWatchRecord_LiveFileWatch();
                     SetupForPathType(PathType.Static);
                     break;
-                case FormOpenType.Copy:
+                case FormOpenType.Clone:
                     Text = "Add Clone to Monitor";
                     pathToWatchRecordToAdd = pPathToWatchRecord.Clone();
                     LoadValues(pathToWatchRecordToAdd);
@@ -249,7 +249,7 @@ namespace ShareWatcher.LiveFileWatch
                 switch (_formOpenType)
                 {
                     case FormOpenType.Add:
-                    case FormOpenType.Copy:
+                    case FormOpenType.Clone:
                         _pathWatcher.DataFile.AddRow(pathToWatchRecordToAdd, true, false);
                         break;
                     case FormOpenType.Edit:

@@ -365,7 +365,7 @@ namespace ShareWatcher.LiveFileWatch
           // pauses before the next file.
           if (this.IsTrial())
           {
-            if (StaticMessages.Messages.Info_OKCancel(LocaleDB.Get(40061) + FenriVo.Messaging.FenriVo.Messaging.Globals.MessageParts.NewLine(1) + LocaleDB.Get(39955)) == DialogResult.Cancel)
+            if (StaticMessages.Messages.Info_OKCancel(LocaleDB.Get(40061) + FenriVo.Messaging.Globals.MessageParts.NewLine(1) + LocaleDB.Get(39955)) == DialogResult.Cancel)
               break;
             DateMethods.Pause(1);
           }

@@ -364,7 +364,7 @@ namespace ShareWatcher.LiveFileWatch
                         if (!pathToWatchRecord.Online
                            && Settings.Default.ShowFoldersComingOnline)
                         {
-                           AppAction.Announce_FolderOnLine_ForNewOrDeletedFiles(pathToWatchRecord.PathToWatch + System.Environment.NewLine);
+                           AppAction.Announce_FolderOnLine_ForNewOrDeletedFiles(pathToWatchRecord.PathToWatch + Environment.NewLine);
                         }
 
                         SetFolderStatusGridIcon(row.Cells[gridColStatus.Index], FolderStatus.OK);
@@ -587,7 +587,7 @@ namespace ShareWatcher.LiveFileWatch
 
             default:
                Messages.Error(liveFile_Application.ToString());
-               System.Environment.Exit(0);
+               Environment.Exit(0);
                break;
          }
 
