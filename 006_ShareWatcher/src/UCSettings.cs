@@ -210,8 +210,9 @@ namespace ShareWatcher
         private bool AnyErrorProviderErrors()
         {
             // Scans only the controls added directly to the error provider's container. A control
-            // counts as in error when its error text is not empty.
-            return (qErrorP_Proxy.ContainerControl.Controls.Cast<Control>()
+            // counts as in error when its error text is not empty. The controls are listed first:
+            // under Mono, GetError adds the provider's icon to the container while it is scanned.
+            return (qErrorP_Proxy.ContainerControl.Controls.Cast<Control>().ToList()
                 .Any(control => qErrorP_Proxy.GetError(control) != string.Empty));
         }
 

@@ -248,8 +248,11 @@ namespace ShareWatcher.Properties
             set { this["MinimiseOnRun"] = value; }
         }
 
+        /// <summary>
+        /// Off by default: under Mono, leaving the taskbar re-creates the window and restores it.
+        /// </summary>
         [System.Configuration.UserScopedSetting()]
-        [System.Configuration.DefaultSettingValue("True")]
+        [System.Configuration.DefaultSettingValue("False")]
         public bool MinimiseToTray
         {
             get { return (bool)this["MinimiseToTray"]; }
