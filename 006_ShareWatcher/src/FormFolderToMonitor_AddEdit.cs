@@ -696,7 +696,8 @@ namespace ShareWatcher
 
 		/// <summary>
 		/// The sub-dialog edits the tagged object in place. On OK the grid row is refreshed; on
-		/// cancel the Tag is replaced with the dialog's backup copy.
+		/// cancel the dialog's backup copy replaces it in the record's list and in the Tag, so
+		/// that both keep one object and a later edit or delete reaches the record.
 		/// </summary>
 		private void EditEmailAction()
 		{
@@ -712,6 +713,7 @@ namespace ShareWatcher
 				}
 				else
 				{
+					this.pathToWatchRecordToAdd.swActions[this.pathToWatchRecordToAdd.swActions.IndexOf((SWAction)this.gridActions.FocusedRow().Tag)] = formAction_Email_AddEdit.swActionEmailBackup;
 					this.gridActions.FocusedRow().Tag = formAction_Email_AddEdit.swActionEmailBackup;
 				}
 			}
@@ -731,6 +733,7 @@ namespace ShareWatcher
 				}
 				else
 				{
+					this.pathToWatchRecordToAdd.swActions[this.pathToWatchRecordToAdd.swActions.IndexOf((SWAction)this.gridActions.FocusedRow().Tag)] = formAction_Event_AddEdit.swActionEventBackup;
 					this.gridActions.FocusedRow().Tag = formAction_Event_AddEdit.swActionEventBackup;
 				}
 			}
@@ -750,6 +753,7 @@ namespace ShareWatcher
 				}
 				else
 				{
+					this.pathToWatchRecordToAdd.swActions[this.pathToWatchRecordToAdd.swActions.IndexOf((SWAction)this.gridActions.FocusedRow().Tag)] = formAction_Sound_AddEdit.swActionSoundBackup;
 					this.gridActions.FocusedRow().Tag = formAction_Sound_AddEdit.swActionSoundBackup;
 				}
 			}
@@ -769,6 +773,7 @@ namespace ShareWatcher
 				}
 				else
 				{
+					this.pathToWatchRecordToAdd.swActions[this.pathToWatchRecordToAdd.swActions.IndexOf((SWAction)this.gridActions.FocusedRow().Tag)] = formAction_QuickMove_AddEdit.swActionQuickMoveBackup;
 					this.gridActions.FocusedRow().Tag = formAction_QuickMove_AddEdit.swActionQuickMoveBackup;
 				}
 			}
@@ -788,6 +793,7 @@ namespace ShareWatcher
 				}
 				else
 				{
+					this.pathToWatchRecordToAdd.swActions[this.pathToWatchRecordToAdd.swActions.IndexOf((SWAction)this.gridActions.FocusedRow().Tag)] = formAction_CustomCommand_AddEdit.swActionCustomCommandBackup;
 					this.gridActions.FocusedRow().Tag = formAction_CustomCommand_AddEdit.swActionCustomCommandBackup;
 				}
 			}

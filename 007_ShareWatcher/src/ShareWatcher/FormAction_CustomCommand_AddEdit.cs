@@ -3,6 +3,7 @@ using MeldaRel.External;
 using MeldaRel.Unsafe;
 using ShareWatcher.Common.Properties;
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -261,7 +262,9 @@ namespace ShareWatcher
             ValidateChildren();
             // Only direct children of the form are checked; errors are always set on the labels,
             // which sit directly on the form.
-            foreach (Control ctl in Controls)
+            // Mono's ErrorProvider adds an icon control beside a control on its first GetError,
+            // so the loop runs over a copy of the list.
+            foreach (Control ctl in Controls.Cast<Control>().ToArray())
             {
                 if (errCommand.GetError(ctl) != String.Empty)
                 {

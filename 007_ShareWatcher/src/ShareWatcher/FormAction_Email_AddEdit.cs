@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using FenriVo.Messaging;
 using ShareWatcher.Common;
@@ -189,14 +190,16 @@ namespace ShareWatcher
             // direct children of these panels, so only the panels' own controls need scanning. The
             // data tab is checked first, so its errors win the tab switch.
             this.ValidateChildren();
-            foreach (Control c in this.panel_BackgroundData.Controls)
+            // Mono's ErrorProvider adds an icon control beside a control on its first GetError,
+            // so the loop runs over a copy of the list.
+            foreach (Control c in this.panel_BackgroundData.Controls.Cast<Control>().ToArray())
                 if (this.errorProvider1.GetError(c) != String.Empty)
                 {
                     this.tabControl_TabSettings.SelectedTab = this.tabPageData;
                     return false;
                 }
 
-            foreach (Control c in this.panel_BackgroundServer.Controls)
+            foreach (Control c in this.panel_BackgroundServer.Controls.Cast<Control>().ToArray())
                 if (this.errorProvider1.GetError(c) != String.Empty)
                 {
                     this.tabControl_TabSettings.SelectedTab = this.tabPageSmtpServer;

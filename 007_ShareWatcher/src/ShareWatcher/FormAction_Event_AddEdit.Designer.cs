@@ -1,6 +1,7 @@
 namespace ShareWatcher
 {
 	using System;
+	using System.Linq;
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Text;
@@ -118,7 +119,9 @@ namespace ShareWatcher
 			ValidateChildren();
 
 			bool isValid = true;
-			foreach (Control control in this.Controls)
+			// Mono's ErrorProvider adds an icon control beside a control on its first GetError,
+			// so the loop runs over a copy of the list.
+			foreach (Control control in this.Controls.Cast<Control>().ToArray())
 			{
 				if (this.errorProvider.GetError(control) != String.Empty)
 				{

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.IO;
 using System.Runtime.Remoting.Contexts;
 using System.Security.Policy;
@@ -150,7 +151,9 @@ namespace ShareWatcher
 
 			//Look for errors on any controls...If errors exist on controls
 			//then prompt and exit
-			foreach ( Control control in Controls )
+			// Mono's ErrorProvider adds an icon control beside a control on its first GetError,
+			// so the loop runs over a copy of the list.
+			foreach ( Control control in Controls.Cast<Control>().ToArray() )
 				{
 				if ( errorProvider1.GetError(control) != string.Empty )
 					{

@@ -15,6 +15,9 @@ namespace ShareWatcher
             try
             {
                 SoundPlayer S = new SoundPlayer(SoundToPlay);
+                // Mono's Play loads the file on a pool thread, where a missing file is thrown past
+                // this catch; loading first keeps the error here, as Windows' Play does.
+                S.Load();
                 S.Play();
                 ResetMessageQueue();
             }

@@ -42,8 +42,15 @@ namespace FenriVo.Email
                 smtp.UseDefaultCredentials = false;
                 smtp.Credentials = networkCredential;
                 // MaxIdleTime is in milliseconds, so the pooled connection is released almost
-                // immediately after use.
-                smtp.ServicePoint.MaxIdleTime = 1; // connection should be closed
+                // immediately after use. Mono's SmtpClient has no ServicePoint (it throws
+                // NotImplementedException) and closes its connection after each message itself.
+                try
+                {
+                    smtp.ServicePoint.MaxIdleTime = 1; // connection should be closed
+                }
+                catch (System.NotImplementedException)
+                {
+                }
                 
                 if (SendAsync)
                 {
