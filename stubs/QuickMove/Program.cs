@@ -1,0 +1,22 @@
+// Stand-in for the external QuickMove program (CL_ShareWatcher_QuickMove.exe) that ShareWatcher's QuickMove
+// action starts with one argument, "folder<Tab>file": it moves nothing; it appends the request it was given,
+// one line per start, to the file named by SHAREWATCHER_QUICKMOVE_LOG, or else to
+// CL_ShareWatcher_QuickMove.log beside itself.
+using System;
+using System.IO;
+
+namespace QuickMove
+{
+    static class Program
+    {
+        static void Main(string[] args)
+        {
+            string log = Environment.GetEnvironmentVariable("SHAREWATCHER_QUICKMOVE_LOG");
+            if (string.IsNullOrEmpty(log))
+            {
+                log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CL_ShareWatcher_QuickMove.log");
+            }
+            File.AppendAllText(log, string.Join(" ", args) + Environment.NewLine);
+        }
+    }
+}
