@@ -210,8 +210,9 @@ namespace ShareWatcher
         private bool AnyErrorProviderErrors()
         {
             // Scans only the controls added directly to the error provider's container. A control
-            // counts as in error when its error text is not empty.
-            return (qErrorP_Proxy.ContainerControl.Controls.Cast<Control>()
+            // counts as in error when its error text is not empty. The list is copied first: Mono's
+            // ErrorProvider adds its icon control to the parent of a control it is asked about.
+            return (qErrorP_Proxy.ContainerControl.Controls.Cast<Control>().ToList()
                 .Any(control => qErrorP_Proxy.GetError(control) != string.Empty));
         }
 
@@ -286,9 +287,10 @@ namespace ShareWatcher
                 Settings.Default.ShowLiveFilesNotification = qChkBox_DelFiles_NotifyLostFiles.Checked;
                 ShareWatcher.Common.Properties.Settings.Default.UseIgnoreList_DelFiles = qChkBox_DelFiles_UseIgnoreList.Checked;
 
-                // Writes the collected values to disk. Only reached when every conversion above
-                // succeeded.
+                // Writes the collected values of both settings classes to disk. Only reached when
+                // every conversion above succeeded.
                 Settings.Default.Save();
+                ShareWatcher.Common.Properties.Settings.Default.Save();
                 return true;
             }
             catch (Exception ex)
@@ -1240,6 +1242,7 @@ namespace ShareWatcher
             this.qRadioB_FTPScanTimeOut_120s.Text = _Resource2.Num120;
             this.qToolTip.SetToolTip(this.qRadioB_FTPScanTimeOut_120s, "");
             this.qRadioB_FTPScanTimeOut_120s.UseVisualStyleBackColor = true;
+            this.qRadioB_FTPScanTimeOut_120s.CheckedChanged += new System.EventHandler(this.AnyRadioB_FTPScanTimeOut_120s_CheckedChanged);
             // 
             // qRadioB_FTPScanTimeOut_5s
             // 
@@ -1253,6 +1256,7 @@ namespace ShareWatcher
             this.qRadioB_FTPScanTimeOut_5s.Text = _Resource2.Num5;
             this.qToolTip.SetToolTip(this.qRadioB_FTPScanTimeOut_5s, "");
             this.qRadioB_FTPScanTimeOut_5s.UseVisualStyleBackColor = true;
+            this.qRadioB_FTPScanTimeOut_5s.CheckedChanged += new System.EventHandler(this.AnyRadioB_FTPScanTimeOut_5s_CheckedChanged);
             // 
             // qMaskTB_FTPScanTimeOut
             // 
@@ -1278,6 +1282,7 @@ namespace ShareWatcher
             this.qRadioB_FTPScanTimeOut_XXXXs.Text = "";
             this.qToolTip.SetToolTip(this.qRadioB_FTPScanTimeOut_XXXXs, "");
             this.qRadioB_FTPScanTimeOut_XXXXs.UseVisualStyleBackColor = true;
+            this.qRadioB_FTPScanTimeOut_XXXXs.CheckedChanged += new System.EventHandler(this.AnyRadioB_FTPScanTimeOut_XXXXs_CheckedChanged);
             // 
             // qRadioB_FTPScanTimeOut_30s
             // 
@@ -1291,6 +1296,7 @@ namespace ShareWatcher
             this.qRadioB_FTPScanTimeOut_30s.Text = _Resource2.Num30;
             this.qToolTip.SetToolTip(this.qRadioB_FTPScanTimeOut_30s, "");
             this.qRadioB_FTPScanTimeOut_30s.UseVisualStyleBackColor = true;
+            this.qRadioB_FTPScanTimeOut_30s.CheckedChanged += new System.EventHandler(this.AnyRadioB_FTPScanTimeOut_30s_CheckedChanged);
             // 
             // qChkBox_NewFiles_DoubleCheckThatFileNotStillCopying
             // 
@@ -1941,6 +1947,7 @@ namespace ShareWatcher
             this.qRadioB_NewFiles_RescanTimer_XXXXmin.TabStop = true;
             this.qRadioB_NewFiles_RescanTimer_XXXXmin.Text = "";
             this.qRadioB_NewFiles_RescanTimer_XXXXmin.UseVisualStyleBackColor = true;
+            this.qRadioB_NewFiles_RescanTimer_XXXXmin.CheckedChanged += new System.EventHandler(this.AnyRadioB_NewFiles_RescanTimer_XXXXmin_CheckedChanged);
             // 
             // qRadioB_NewFiles_RescanTimer_60min
             // 
@@ -1952,6 +1959,7 @@ namespace ShareWatcher
             this.qRadioB_NewFiles_RescanTimer_60min.TabStop = true;
             this.qRadioB_NewFiles_RescanTimer_60min.Text = _Resource2.Num60;
             this.qRadioB_NewFiles_RescanTimer_60min.UseVisualStyleBackColor = true;
+            this.qRadioB_NewFiles_RescanTimer_60min.CheckedChanged += new System.EventHandler(this.AnyRadioB_NewFiles_RescanTimer_60min_CheckedChanged);
             // 
             // qRadioB_NewFiles_RescanTimer_30min
             // 
@@ -1963,6 +1971,7 @@ namespace ShareWatcher
             this.qRadioB_NewFiles_RescanTimer_30min.TabStop = true;
             this.qRadioB_NewFiles_RescanTimer_30min.Text = _Resource2.Num30;
             this.qRadioB_NewFiles_RescanTimer_30min.UseVisualStyleBackColor = true;
+            this.qRadioB_NewFiles_RescanTimer_30min.CheckedChanged += new System.EventHandler(this.AnyRadioB_NewFiles_RescanTimer_30min_CheckedChanged);
             // 
             // qRadioB_NewFiles_RescanTimer_5min
             // 
@@ -1974,6 +1983,7 @@ namespace ShareWatcher
             this.qRadioB_NewFiles_RescanTimer_5min.TabStop = true;
             this.qRadioB_NewFiles_RescanTimer_5min.Text = _Resource2.Num5;
             this.qRadioB_NewFiles_RescanTimer_5min.UseVisualStyleBackColor = true;
+            this.qRadioB_NewFiles_RescanTimer_5min.CheckedChanged += new System.EventHandler(this.AnyRadioB_NewFiles_RescanTimer_5min_CheckedChanged);
             // 
             // qPanel_FTPScanTimeOut
             // 
