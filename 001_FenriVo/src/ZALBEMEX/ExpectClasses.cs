@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace ZALBEMEX
 {
@@ -18,12 +19,15 @@ namespace ZALBEMEX
         public FTPFileDetailRecord_FileZilla FieldsFromListingDetail(string pFileListingDetail)
         {
             FTPFileDetailRecord_FileZilla objFileFTP = new FTPFileDetailRecord_FileZilla();
-            // The name runs from index 49 to the end of the line, so a line shorter than 49
-            // characters makes Substring throw.
-            objFileFTP.Name_Length = pFileListingDetail.Length - objFileFTP.Name_StartIndex;
+            // A Unix listing line is attributes, links, owner, group, size, month, day, time or
+            // year, then the name (which may hold blanks). Servers pad these columns to widths of
+            // their own (the record's fixed positions are FileZilla Server's; pyftpdlib's and
+            // vsftpd's differ), so the fields are read between the blanks. A line that is not such
+            // a listing leaves Attributes empty and throws below.
+            Match fields = Regex.Match(pFileListingDetail, @"^(\S+)\s+\S+\s+\S+\s+\S+\s+(\d+)\s+\S+\s+\S+\s+\S+ (.*)$");
 
-            objFileFTP.Attributes = pFileListingDetail.Substring(objFileFTP.Attributes_StartIndex, objFileFTP.Attributes_Length);
-            objFileFTP.Name = pFileListingDetail.Substring(objFileFTP.Name_StartIndex, objFileFTP.Name_Length);
+            objFileFTP.Attributes = fields.Groups[1].Value;
+            objFileFTP.Name = fields.Groups[3].Value;
 
             if (objFileFTP.Attributes[0] == this.DirFlag[0])
             {
@@ -34,7 +38,7 @@ namespace ZALBEMEX
                 objFileFTP.FileType = FileType.File;
             }
 
-            objFileFTP.FileSize = pFileListingDetail.Substring(objFileFTP.FileSize_StartIndex, objFileFTP.FileSize_Length);
+            objFileFTP.FileSize = fields.Groups[2].Value;
 
             return objFileFTP;
         }

@@ -309,11 +309,12 @@ namespace ShareWatcher.NewFiles
 
         /// <summary>
         /// While logging runs, the edit actions are locked and only cancel is offered.
-        /// isSearchingForNewFiles also blocks new path checks.
+        /// isSearchingForNewFiles also blocks new path checks. The regular search timer is off
+        /// while logging runs and back on when it ends.
         /// </summary>
         private void Searching_Start()
         {
-            Set_MySharesCheck(disable: false);
+            Set_MySharesCheck(disable: true);
             Set_SearchingCancel_MenuItems(disabled: false);
 
             isSearchingForNewFiles = true;
@@ -321,7 +322,7 @@ namespace ShareWatcher.NewFiles
 
         private void Searching_End(bool urlDone)
         {
-            Set_MySharesCheck(disable: true);
+            Set_MySharesCheck(disable: false);
             Set_SearchingCancel_MenuItems(disabled: true);
 
             isSearchingForNewFiles = false;
