@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
@@ -46,8 +45,8 @@ namespace FenriVo.Updater
         }
 
         /// <summary>
-        /// A check the user asked for says so when there is no newer version; the automatic one is then
-        /// silent. An unreachable server is reported either way.
+        /// A check the user asked for says so when there is no newer version, and shows an error when the
+        /// server can't be read; the automatic one is then silent, or tells of the error in a balloon only.
         /// </summary>
         public void CheckForUpdates(dStdBool UpdateComplete, bool UserClicked)
         {
@@ -103,16 +102,17 @@ namespace FenriVo.Updater
         {
             if (Error != null)
             {
-                Progress("The check for updates failed.");
-                StaticMessages.Messages.Error("Could not check for updates.", Error.Message);
+                if (UserClicked)
+                    StaticMessages.Messages.Error("Could not check for updates.", Error.Message);
+                else
+                    Progress("Could not check for updates: " + Error.Message);
                 return false;
             }
 
             string Running = ServerVersion.VersionAsString(RunningVersion);
             string Newer = ServerVersion.VersionAsString(ServerVersion.ProductVersion);
 
-            // NewVersionExists is the server's switch: files can be republished without offering them.
-            if (!ServerVersion.NewVersionExists || !RunningVersion.NewerVersionInHere(ServerVersion.ProductVersion))
+            if (!RunningVersion.NewerVersionInHere(ServerVersion.ProductVersion))
             {
                 if (UserClicked)
                     StaticMessages.Messages.Info_OK("There is no newer version of " + Launcher.ProductName + ". You have version " + Running + ".");
@@ -121,7 +121,7 @@ namespace FenriVo.Updater
 
             Progress("A newer version of " + Launcher.ProductName + " is available: " + Newer + ".");
             if (StaticMessages.Messages.Info_YesNo("A newer version of " + Launcher.ProductName + " is available: " + Newer + " (you have " + Running + ")." +
-                    " Would you like to update now? " + Launcher.ProductName + " will close while the launcher installs it.", ReleaseNotes()) != DialogResult.Yes)
+                    " Would you like to update now? " + Launcher.ProductName + " will close while the launcher installs it.", ServerVersion.ReleaseNotes_Intro) != DialogResult.Yes)
                 return false;
 
             try
@@ -134,21 +134,6 @@ namespace FenriVo.Updater
                 StaticMessages.Messages.Error("Could not start the launcher to install the update.", ex.Message);
                 return false;
             }
-        }
-
-        string ReleaseNotes()
-        {
-            return ServerVersion.ReleaseNotes_Intro
-                + Lines("New features:", ServerVersion.NewFeatures)
-                + Lines("Bug fixes:", ServerVersion.BugFixes)
-                + Lines("Breaking changes:", ServerVersion.BreakingChanges);
-        }
-
-        static string Lines(string Heading, List<string> Items)
-        {
-            if (Items.Count == 0)
-                return string.Empty;
-            return System.Environment.NewLine + Heading + System.Environment.NewLine + string.Join(System.Environment.NewLine, Items);
         }
 
         void Progress(string Message)

@@ -50,11 +50,12 @@ namespace MeldaRel.External
         }
 
         /// <summary>
-        /// Callers that pass an empty text get the general Go Pro message.
+        /// Callers that pass an empty text get the general Go Pro message (the program's own, from its
+        /// older key check).
         /// </summary>
         void ShowGoPro(string Message)
         {
-            StaticMessages.Messages.Info_OK(string.IsNullOrEmpty(Message) ? "You have to have the Pro key to use this feature." : Message);
+            StaticMessages.Messages.Info_OK(string.IsNullOrEmpty(Message) ? "You have to have the PRO Key to use this feature." : Message);
         }
 
         /// <summary>
