@@ -445,6 +445,17 @@ namespace ShareWatcher
             {
                 LiveFileReported(WatchType, fileDetail);
             }
+            // Counted for the dashboard as Announce_NewFileFound counts polled files; Main resets
+            // each count when its live page opens.
+            switch (WatchType)
+            {
+                case PathWatcherForLiveType.NewFiles:
+                    ChangeCountOfNewFilesFound(CGlobals.CountOfNewFilesFound + 1);
+                    break;
+                case PathWatcherForLiveType.FilesWatched:
+                    ChangeCountOfDelFilesFound(Globals.CountOfDelFilesFound + 1);
+                    break;
+            }
         }
     }
 }

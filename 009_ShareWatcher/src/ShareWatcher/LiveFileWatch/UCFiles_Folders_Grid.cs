@@ -425,10 +425,15 @@ namespace ShareWatcher.LiveFileWatch
                {
                   string fileName = Path.GetFileName(e.FullPath);
 
-                  // A deleted file has no size to read, so 0 is passed.
-                  pathToWatchRecord.File = new BasicFileInfo_LiveFileWatchFile(fileName, e.FullPath, 0);
+                  // A deleted file has no size to read, so 0 is passed. The record's File carries
+                  // the file to AddFileFound, so one event at a time uses it (Mono raises each event
+                  // on a pool thread of its own).
+                  lock (pathToWatchRecord)
+                  {
+                     pathToWatchRecord.File = new BasicFileInfo_LiveFileWatchFile(fileName, e.FullPath, 0);
 
-                  AddFileFound(pathToWatchRecord);
+                     AddFileFound(pathToWatchRecord);
+                  }
                }
             }
          }
@@ -531,9 +536,12 @@ namespace ShareWatcher.LiveFileWatch
                         if (isFileReadyResult.FileStillThere)
                         {
                            string fileName = Path.GetFileName(FileFound);
-                           pathToWatchRecord.File = new BasicFileInfo_LiveFileWatchFile(fileName, FileFound, 0);
+                           lock (pathToWatchRecord)
+                           {
+                              pathToWatchRecord.File = new BasicFileInfo_LiveFileWatchFile(fileName, FileFound, 0);
 
-                           AddFileFound(pathToWatchRecord);
+                              AddFileFound(pathToWatchRecord);
+                           }
                         }
                      }
                   }

@@ -1,4 +1,5 @@
 using ShareWatcher.Common;
+using CustomSettings = ShareWatcher.DataFiles.CustomSettings.Settings;
 using System;
 using System.Windows.Forms;
 
@@ -30,7 +31,8 @@ namespace ShareWatcher.LiveFileWatch
 
         /// <summary>
         /// A viewer shows the stored log only, so it stops taking new rows; each mode shows its own
-        /// help button.
+        /// help button. The user, computer and folder columns start as last saved for the page's
+        /// watcher type.
         /// </summary>
         private void HandleModeChange(LiveFile_Application liveFile_Application, eUCLogMode Mode)
         {
@@ -40,6 +42,20 @@ namespace ShareWatcher.LiveFileWatch
             if (Mode == eUCLogMode.View)
             {
                 Settings_PlugInClosedRequest();
+            }
+            PathWatcherForLiveType type = _pathWatcher.PathWatcherForLiveType;
+            switch (type)
+            {
+                case PathWatcherForLiveType.FilesCreated:
+                    ShowUsername_Base(type, CustomSettings.Default.ShowUserNameForLiveFilePlugins_New);
+                    ShowPCName_Base(type, CustomSettings.Default.ShowComputerNameForLiveFilePlugins_New);
+                    ShowPath_Base(type, CustomSettings.Default.ShowFolderToWatchForLiveFilePlugins_New);
+                    break;
+                case PathWatcherForLiveType.FileDeleted:
+                    ShowUsername_Base(type, CustomSettings.Default.ShowUserNameForLiveFilePlugins_Del);
+                    ShowPCName_Base(type, CustomSettings.Default.ShowComputerNameForLiveFilePlugins_Del);
+                    ShowPath_Base(type, CustomSettings.Default.ShowFolderToWatchForLiveFilePlugins_Del);
+                    break;
             }
         }
 
