@@ -2,7 +2,7 @@
 /// Shared dialog shell with a bottom button strip. Derived forms adjust the buttons and add their
 /// own content above the strip.
 /// </summary>
-public class DialogBaseForm : BaseForm
+public class DialogBaseForm : ShareWatcher.FormBase
 {
 	/// <summary>
 	/// Required designer variable.

@@ -30,17 +30,17 @@ public class IgnoreRuleStore
     /// </summary>
     public RowResult ReplaceRow(IgnoreRow Row)
     {
-        RowResult Result = new FenriVo.DataFiles.RowResult();
+        RowResult Result = new RowResult();
         // The replacement path is checked against every rule, including the row being replaced.
-        SearchResult sResult = FindMatchingRule(Row.FileOrFolder);
+        FoundResult sResult = FindMatchingRule(Row.FileOrFolder);
         
         // Goes ahead when nothing matches or the only match is this row itself; any other match
         // blocks the change and leaves the table untouched.
-        if ((!sResult.Found) || (sResult.Found && sResult.PK == Row.PrimaryKey))
+        if ((!sResult.Found) || (sResult.Found && sResult.PK == Row.PK))
         {
             // Delete saves without reloading; the add then reloads the file before saving, so the
             // delete must be saved first or the reload would restore the old row.
-            DeleteRow(Row.PrimaryKey, true, false);
+            DeleteRow(Row.PK, true, false);
             Result = AddRow(Row, true, true);
             return Result;
         }
@@ -55,7 +55,7 @@ public class IgnoreRuleStore
     /// </summary>
     public void RemoveRow(IgnoreRow Row, bool ImmediateSave, bool LoadFirst)
     {
-        DeleteRow(Row.PrimaryKey, ImmediateSave, LoadFirst);
+        DeleteRow(Row.PK, ImmediateSave, LoadFirst);
     }
     
     /// <summary>
@@ -72,9 +72,9 @@ public class IgnoreRuleStore
     /// Finds the rule, if any, that filters the file or folder path.
     /// </summary>
     /// <param name="PathAndFileName">The filename or folder name to check.</param>
-    public SearchResult FindMatchingRule(string PathAndFileName)
+    public FoundResult FindMatchingRule(string PathAndFileName)
     {
-        SearchResult Result = new SearchResult();
+        FoundResult Result = new FoundResult();
         // Only the last path segment is used by the AllLocations, PlainText and RegEx rules; for
         // "C:\Data\Notes.TXT" it is "notes.txt".
         string FileName = Alphaleonis.Win32.Filesystem.Path.GetFileName(PathAndFileName).ToLower();
@@ -90,14 +90,14 @@ public class IgnoreRuleStore
                     if (row.FileOrFolder.ToLower() == PathAndFileName.ToLower())
                     {
                         Result.MatchedOn = row.FileOrFolder;
-                        Result.PK = row.PrimaryKey;
+                        Result.PK = row.PK;
                         Result.Found = true;
                         return Result;
                     }
                     else if (IsInSubFolder(row.FileOrFolder, PathAndFileName.ToLower()))
                     {
                         Result.MatchedOn = row.FileOrFolder;
-                        Result.PK = row.PrimaryKey;
+                        Result.PK = row.PK;
                         Result.Found = true;
                         return Result;
                     }
@@ -107,7 +107,7 @@ public class IgnoreRuleStore
                     if (row.FileOrFolder.ToLower() == FileName)
                     {
                         Result.MatchedOn = row.FileOrFolder;
-                        Result.PK = row.PrimaryKey;
+                        Result.PK = row.PK;
                         Result.Found = true;
                         return Result;
                     }
@@ -119,7 +119,7 @@ public class IgnoreRuleStore
                     if (row.FileOrFolder.ToLower() == Alphaleonis.Win32.Filesystem.Path.GetExtension(PathAndFileName).ToLower())
                     {
                         Result.MatchedOn = row.FileOrFolder;
-                        Result.PK = row.PrimaryKey;
+                        Result.PK = row.PK;
                         Result.Found = true;
                         return Result;
                     }
@@ -128,10 +128,10 @@ public class IgnoreRuleStore
                 case FileToIgnoreRule.PlainText:
                     // The pattern is escaped first, so it matches as literal text anywhere in the
                     // file name.
-                    if (Regex.IsMatch(FileName, RegexHelper.EncodeStringForRegex(row.Pattern), RegexOptions.IgnoreCase))
+                    if (Regex.IsMatch(FileName, Regex.Escape(row.Pattern), RegexOptions.IgnoreCase))
                     {
                         Result.MatchedOn = row.Pattern;
-                        Result.PK = row.PrimaryKey;
+                        Result.PK = row.PK;
                         Result.Found = true;
                         return Result;
                     }
@@ -143,7 +143,7 @@ public class IgnoreRuleStore
                     if (Regex.IsMatch(FileName, row.Pattern, RegexOptions.IgnoreCase))
                     {
                         Result.MatchedOn = row.Pattern;
-                        Result.PK = row.PrimaryKey;
+                        Result.PK = row.PK;
                         Result.Found = true;
                         return Result;
                     }
@@ -166,7 +166,7 @@ public class IgnoreRuleStore
     /// <param name="SubFolderCandidate">Potential users subfolder of the ParentFolder.</param>
     public bool IsInSubFolder(string ParentFolder, string SubFolderCandidate)
     {
-        if (new PathHelper().IsSubFolderOf(ParentFolder, SubFolderCandidate))
+        if (new FenriVo.CommonClasses.FolderMethods().IsASubFolderOfParent_UsingStrings(ParentFolder, SubFolderCandidate))
         {
             return true;
         }
@@ -210,7 +210,7 @@ public class IgnoreRuleStore
     public RowResult AddRow(IgnoreRow Row, bool ImmediateSave, bool LoadFirst)
     {
         RowResult Result = new RowResult();
-        SearchResult sResult = FindMatchingRule(Row.FileOrFolder);
+        FoundResult sResult = FindMatchingRule(Row.FileOrFolder);
 
         // A new row that any existing rule already covers is refused, so no duplicates are added.
         if (!sResult.Found) //not already here? OK to add

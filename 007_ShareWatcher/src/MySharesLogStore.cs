@@ -30,7 +30,7 @@ public class MySharesLogStore : IRestorable, IDisposable
         table = new XMLDataTable<MySharesLogRow>();
 
         table.FileArchived += FileArchivedEventHandler;
-        table.Init(ShareWatcher.Common.SWDataFiles.GetLogDataFile(ShareWatcher.Common.SWModule.Common),
+        table.Init(ShareWatcher.Common.SWDataFiles.GetLogDataFile(ShareWatcher.Common.SWModule.MyShares),
                                 ArchiveOnSizeBytes,
                                 ArchiveAgeLimitDays);
     }

@@ -27,7 +27,7 @@ public class NewFilesLog : IRestorable, IDisposable
     {
         LogTable = new XMLDataTable<NewFilesLogRow>();
         LogTable.FileArchived += InnerTable_FileArchived;
-        LogTable.Init(SWDataFiles.GetLogDataFile(SWModule.Watch), ArchiveOnSizeBytes, ArchiveAgeLimitDays);
+        LogTable.Init(SWDataFiles.GetLogDataFile(SWModule.NewFiles_Polled), ArchiveOnSizeBytes, ArchiveAgeLimitDays);
     }
 
     /// <summary>

@@ -4,9 +4,9 @@
 internal class PathWatchState
 {
     internal ShareWatcher.LiveFileWatch.PathWatcher Watcher;
-    internal PathCheckType CheckType;
+    internal ShareWatcher.LiveFileWatch.ePathCheckType CheckType;
 
-    internal PathWatchState(ShareWatcher.LiveFileWatch.PathWatcher pathWatcher, PathCheckType pathCheckType)
+    internal PathWatchState(ShareWatcher.LiveFileWatch.PathWatcher pathWatcher, ShareWatcher.LiveFileWatch.ePathCheckType pathCheckType)
     {
         this.Watcher = pathWatcher;
         this.CheckType = pathCheckType;
