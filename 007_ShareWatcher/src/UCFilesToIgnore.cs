@@ -48,9 +48,13 @@ public partial class UCFilesToIgnore
         Zoomed = false;
     }
 
+    /// <summary>
+    /// The one add the toolbar and menu show (Add File is hidden): the dialog's own type choice
+    /// lets it add a file, a folder or a pattern.
+    /// </summary>
     private void ActionAddFolder(object sender, EventArgs e)
     {
-        AddRule(IgnoreListAddEditMode.QuickAddFolder);
+        AddRule(IgnoreListAddEditMode.Add);
     }
 
     private void ActionAddFile(object sender, EventArgs e)

@@ -139,7 +139,8 @@ int NetFileEnum(const uint16_t *servername, const uint16_t *basepath, const uint
             if (fe->d_name[0] == '.')
                 continue;
             snprintf(link, sizeof link, "%s/%s", dir, fe->d_name);
-            if (stat(link, &st) != 0 || !S_ISREG(st.st_mode))
+            /* Regular files only, and not deleted ones (no path left to report). */
+            if (stat(link, &st) != 0 || !S_ISREG(st.st_mode) || st.st_nlink == 0)
                 continue;
             len = readlink(link, target, sizeof target - 1);
             if (len <= 0)

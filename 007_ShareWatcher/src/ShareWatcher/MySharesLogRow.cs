@@ -31,12 +31,17 @@ namespace ShareWatcher
         public string Username;
 
         /// <summary>
-        /// Equality uses only the timestamp key; MySharesLogRowComparer also compares file,
-        /// computer and user.
+        /// The same user with the same file is the same access, whenever it was polled: MyShares
+        /// tells new accesses from ones still open by this (PK is the poll time, new every poll).
         /// </summary>
         public bool Equals(MySharesLogRow other)
         {
-            return PK == other.PK;
+            return Username == other.Username && Filename == other.Filename;
+        }
+
+        public override int GetHashCode()
+        {
+            return (Username + "|" + Filename).GetHashCode();
         }
     }
 }

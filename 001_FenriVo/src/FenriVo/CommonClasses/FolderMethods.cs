@@ -99,9 +99,9 @@ namespace FenriVo.CommonClasses
         public bool IsASubFolderOfParent_UsingStrings(string ParentFolder, string SubFolderCandidate)
         {
             // Pure text test: nothing is read from disk and forms such as .. are not resolved.
-            // Null arguments throw.
-            ParentFolder = ParentFolder.ToLower();
-            SubFolderCandidate = SubFolderCandidate.ToLower();
+            // Null arguments throw. A '/' (Unix paths) counts as the separator '\' does.
+            ParentFolder = ParentFolder.ToLower().Replace('/', '\\');
+            SubFolderCandidate = SubFolderCandidate.ToLower().Replace('/', '\\');
 
             // The trailing separator stops sibling prefixes from matching: c:\ab\ does not start
             // with c:\a\, but c:\a\b\ does.
