@@ -65,6 +65,7 @@ namespace ShareWatcher.Tests
         {
             string folder = SWDataFiles.GetLogDataFilePath(SWModule.MyShares);
             Directory.CreateDirectory(folder);
+            File.Delete(SWDataFiles.GetLogDataFile(SWModule.MyShares));
             var before = Directory.GetFiles(folder, "*.cle").ToList();
             int archived = 0;
             var log = new MySharesLog(1500, 180);

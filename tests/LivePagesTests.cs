@@ -116,7 +116,7 @@ namespace ShareWatcher.Tests
 
         static List<string> LogFile(PathWatcherForLiveType type)
         {
-            using (var log = new LiveFileWatchLog(LFDataFiles.GetLogDataFile(type)))
+            using (var log = new ShareWatcher.LiveFileWatch.LiveFileWatchLog(LFDataFiles.GetLogDataFile(type)))
             {
                 log.Load();
                 return log.DataTable.Rows.Select(r => r.Filename).ToList();

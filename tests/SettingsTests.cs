@@ -363,6 +363,7 @@ namespace ShareWatcher.Tests
             string viewer = Path.Combine(folder, "viewer.sh");
             File.WriteAllText(viewer, "#!/bin/sh\necho \"$1\" >> \"" + opened + "\"\n");
             Process.Start("chmod", "+x " + viewer).WaitForExit();
+            string before = Environment.GetEnvironmentVariable("MONO_HELP_VIEWER");
             Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
             try
             {
@@ -391,7 +392,7 @@ namespace ShareWatcher.Tests
             }
             finally
             {
-                Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null);
+                Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", before);
             }
         }
 
