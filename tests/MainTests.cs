@@ -69,6 +69,10 @@ namespace ShareWatcher.Tests
                         handlers = Delegate.Remove(handlers, handler);
                     field.SetValue(null, handlers);
                 }
+            // Pages Main keeps aside until they are first shown are not disposed with the window;
+            // their timers would go on polling.
+            foreach (FieldInfo field in typeof(Main).GetFields(Private).Where(f => typeof(UserControl).IsAssignableFrom(f.FieldType)))
+                ((Control)field.GetValue(main))?.Dispose();
             Application.ThreadException -= (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler), main, "Application_ThreadException");
             AppDomain.CurrentDomain.UnhandledException -= (UnhandledExceptionEventHandler)Delegate.CreateDelegate(typeof(UnhandledExceptionEventHandler), main, "CurrentDomain_UnhandledException");
         }
