@@ -32,6 +32,8 @@ namespace ShareWatcher.Tests
             checkForUpdatesOnStartup = Settings["CheckForUpdatesOnStartup"];
             Settings["AdminSetupRunOnceDone"] = false;
             Settings["CheckForUpdatesOnStartup"] = false;
+            // The new-files watcher is made once a process and hooks its handlers then; made here, they outlast the restore.
+            ShareWatcher.NewFiles.PathWatcher.Instance.GetHashCode();
             foreach (Type type in new[] { typeof(Main), typeof(CLLicense), typeof(FenriVo.Updater.UpdateRoutine) }.SelectMany(t => t.Assembly.GetTypes()).Where(t => !t.ContainsGenericParameters))
                 foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
                     staticEvents[field] = field.GetValue(null);

@@ -194,6 +194,7 @@ namespace ShareWatcher.Tests
                     lock (reported)
                         Assert.Equal(new[] { "deleted first.txt", "deleted second.doc", "new first.txt", "new second.doc" }, reported.OrderBy(r => r));
                     // Each folder's event action wrote one entry per file.
+                    WaitFor(() => Events(live.Folder).Count >= 4);
                     Assert.Equal(4, Events(live.Folder).Count);
                 }
                 finally
@@ -230,6 +231,8 @@ namespace ShareWatcher.Tests
                     WaitFor(() => Logged(delFiles).Contains("keep.txt"));
                     Assert.Equal(new[] { "keep.txt", "mark.txt", "~$lock.txt" }, Logged(newFiles).OrderBy(n => n, StringComparer.Ordinal));
                     Assert.Equal(new[] { "keep.txt" }, Logged(delFiles));
+                    // The row shows before the watcher's thread runs the folder's actions.
+                    WaitFor(() => Events(live.Folder).Count > 0);
                     Assert.Single(Events(live.Folder));
 
                     // Without the licence for actions, a new file is not logged and a deletion is

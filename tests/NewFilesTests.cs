@@ -34,7 +34,9 @@ namespace ShareWatcher.Tests
         {
             foreach (string file in new[] { WatchList, LogFile })
             {
-                if (File.Exists(file))
+                if (File.Exists(file + ".beforetests"))
+                    File.Delete(file); // left by a run that was stopped before its clean-up
+                else if (File.Exists(file))
                     File.Move(file, file + ".beforetests");
             }
             // The page's workers report back to the thread of the page, as under Application.Run.

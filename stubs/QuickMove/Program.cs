@@ -16,7 +16,22 @@ namespace QuickMove
             {
                 log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CL_ShareWatcher_QuickMove.log");
             }
-            File.AppendAllText(log, string.Join(" ", args) + Environment.NewLine);
+            // Mono appends without O_APPEND, so starts that run at once take turns through a lock file.
+            for (int tries = 1; ; tries++)
+            {
+                try
+                {
+                    using (new FileStream(log + ".lock", FileMode.CreateNew, FileAccess.Write, FileShare.None, 1, FileOptions.DeleteOnClose))
+                    {
+                        File.AppendAllText(log, string.Join(" ", args) + Environment.NewLine);
+                        return;
+                    }
+                }
+                catch (IOException) when (tries < 1000)
+                {
+                    System.Threading.Thread.Sleep(10);
+                }
+            }
         }
     }
 }
