@@ -23,10 +23,17 @@ namespace ShareWatcher.Tests
             {
                 while (!stop)
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    try
                     {
-                        if (form.IsHandleCreated && form.Visible && match(form) && seen.Add(form))
-                            form.BeginInvoke(new MethodInvoker(() => act(form)));
+                        foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                        {
+                            if (form.IsHandleCreated && form.Visible && match(form) && seen.Add(form))
+                                form.BeginInvoke(new MethodInvoker(() => act(form)));
+                        }
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // a form opened or closed on another thread meanwhile; the next look sees it
                     }
                     Thread.Sleep(50);
                 }
