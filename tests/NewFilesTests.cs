@@ -106,7 +106,7 @@ namespace ShareWatcher.Tests
         /// </summary>
         string[] Logged()
         {
-            return Grid("PB").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).ToArray();
+            return Grid("PB").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value).ToArray();
         }
 
         static T Field<T>(object owner, string name)
@@ -198,7 +198,7 @@ namespace ShareWatcher.Tests
             string first = NewFolder("first"), edited = NewFolder("edited"), copy = NewFolder("copy");
             OpenPage();
 
-            AddFolder(first);
+            AddFolder(first, "*.txt");
             Assert.Equal(new[] { first }, Folders());
 
             Select(0);
@@ -208,6 +208,8 @@ namespace ShareWatcher.Tests
             Select(0);
             FolderDialog("tsbCopy", dialog => Set(dialog, "tbPathToWatch", copy));
             Assert.Equal(new[] { edited, copy }, Folders());
+            // Edit and Copy keep the folder's own filter.
+            Assert.Equal(new[] { "*.txt", "*.txt" }, new[] { edited, copy }.Select(p => PathWatcher.Instance.FindPathToWatchRecordFromPath(p).SearchPattern));
 
             ClosePage();
             OpenPage();
@@ -325,16 +327,29 @@ namespace ShareWatcher.Tests
         public void VerifyShowsEachFolderOnlineNotFoundOrDisabledAndRunsByItselfAfterStart()
         {
             string online = NewFolder("online"), later = Path.Combine(folder, "later"), off = NewFolder("off");
-            OpenPage();
-            AddFolder(online);
-            AddFolder(later);
-            AddFolder(off, enabled: false);
-            // The comment for a folder not found is a hidden string (given back as its key).
-            Assert.Equal(new[] { UCNewFiles_Folders_Grid.FolderStatus_OK, "35984", UCNewFiles_Folders_Grid.FolderStatus_Disabled }, Statuses());
+            var announced = new List<string>();
+            FenriVo.CommonClasses.dStdString announce = announced.Add;
+            AppAction.FolderOnLine_ForNewOrDeletedFiles += announce;
+            try
+            {
+                OpenPage();
+                AddFolder(online);
+                AddFolder(later);
+                AddFolder(off, enabled: false);
+                // The comment for a folder not found is a hidden string (given back as its key).
+                Assert.Equal(new[] { UCNewFiles_Folders_Grid.FolderStatus_OK, "35984", UCNewFiles_Folders_Grid.FolderStatus_Disabled }, Statuses());
 
-            Directory.CreateDirectory(later);
-            ClickAndWait("tsbVerifyPaths");
+                Directory.CreateDirectory(later);
+                ClickAndWait("tsbVerifyPaths");
+                ClickAndWait("tsbVerifyPaths");
+            }
+            finally
+            {
+                AppAction.FolderOnLine_ForNewOrDeletedFiles -= announce;
+            }
             Assert.Equal(new[] { UCNewFiles_Folders_Grid.FolderStatus_OK, UCNewFiles_Folders_Grid.FolderStatus_OK, UCNewFiles_Folders_Grid.FolderStatus_Disabled }, Statuses());
+            // Only the folder that was not found is announced, once, as it comes online.
+            Assert.Equal(new[] { later + Environment.NewLine }, announced);
 
             Directory.Delete(online);
             ClosePage();
@@ -429,6 +444,25 @@ namespace ShareWatcher.Tests
 
             ClickAndWait("tsbCheckForNewFiles");
             Assert.Equal(new[] { "a.txt" }, Logged());
+
+            // Cancelled while the found files are logged: the file logged before the cancel is not
+            // logged again, the others are logged at the next check.
+            foreach (string name in new[] { "b.txt", "c.txt", "d.txt" })
+                File.WriteAllText(Path.Combine(watched, name), name);
+            ClickAndWait("tsbCheckForNewFiles");
+            AppAction.dNewFileDetail cancel = row => AppAction.RequestNewFileLoggingCancel();
+            AppAction.NewFileFound += cancel;
+            try
+            {
+                ClickAndWait("tsbCheckForNewFiles");
+            }
+            finally
+            {
+                AppAction.NewFileFound -= cancel;
+            }
+            Assert.Equal(2, Logged().Length);
+            ClickAndWait("tsbCheckForNewFiles");
+            Assert.Equal(new[] { "a.txt", "b.txt", "c.txt", "d.txt" }, Logged().OrderBy(n => n));
         }
 
         [Fact]
@@ -508,7 +542,7 @@ namespace ShareWatcher.Tests
             {
                 settings["FTPClient"] = savedClient;
             }
-            Assert.Equal("ftp://bob:s3cret@127.0.0.1:2121/inbox/%22new docs%22\n", File.ReadAllText(opened));
+            Assert.Equal("ftp://bob:s3cret@127.0.0.1:2121/inbox/%22new docs%22/a.txt\n", File.ReadAllText(opened));
         }
 
         [Fact]
@@ -528,7 +562,7 @@ namespace ShareWatcher.Tests
             {
                 try
                 {
-                    inViewer = All(viewer).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).ToArray();
+                    inViewer = All(viewer).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value).ToArray();
                 }
                 finally
                 {
@@ -542,7 +576,7 @@ namespace ShareWatcher.Tests
                 Button("tsbArchiveCurrentLog").PerformClick();
             string[] lines = File.ReadAllLines(csv);
             Assert.Equal(2, lines.Length);
-            Assert.EndsWith(",a.txt," + watched, lines.Single(l => l.Contains("a.txt")));
+            Assert.EndsWith("," + watched + ",a.txt", lines.Single(l => l.Contains("a.txt")));
 
             Button("tsbCopyFullFilename").PerformClick();
             Assert.Empty(Logged());

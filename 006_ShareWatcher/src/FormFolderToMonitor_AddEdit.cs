@@ -416,8 +416,8 @@ namespace ShareWatcher
 		}
 
 		/// <summary>
-		/// Shrinks the options panel to 127, which hides the FTP fields, and resets the filter to
-		/// "*.*".
+		/// Shrinks the options panel to 127, which hides the FTP fields, and shows the record's own
+		/// filter ("*.*" for a new record).
 		/// </summary>
 		private void SetFolderMode()
 		{
@@ -426,7 +426,7 @@ namespace ShareWatcher
 			this.pToolTip.Visible = false;
 			this.pBackground1.Height = this.folderOptionsHeight;
 			this.tbFilter.Enabled = true;
-			this.tbFilter.Text = "*.*";
+			this.tbFilter.Text = this.pathToWatchRecordToAdd.SearchPattern.Trim();
 			this.cbIncludeSubFolders_CheckedChanged(null, null);
 			this.pathToWatchRecordToAdd.PathType = ShareWatcher.Common.PathType.Folder;
 			this.tbPathToWatch.Focus();
@@ -445,8 +445,7 @@ namespace ShareWatcher
 		}
 
 		/// <summary>
-		/// Reapplies the mode from the record on load. This overwrites the filter text set by
-		/// LoadRecord with the mode default.
+		/// Reapplies the mode from the record on load.
 		/// </summary>
 		private void FormFolderToMonitor_AddEdit_Load(object sender, EventArgs e)
 		{

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Alphaleonis.Win32.Filesystem;
 using FenriVo.CommonClasses;
@@ -203,6 +204,7 @@ namespace ShareWatcher.NewFiles
       // Returns at once on an empty grid, so a cell from a removed row is not touched.
       if(grid.Rows.Count == 0)
         return;
+      pCell.Tag = pStatus;
       switch(pStatus)
       {
         case FolderStatus.Unknown:
@@ -262,11 +264,9 @@ namespace ShareWatcher.NewFiles
                 // and no logging starts for it; that folder's new-file list is left as it is.
                 if(record.Online)
                 {
-                  // Checks the icon left by the previous pass: a null cell or the OK icon counts
-                  // as a folder coming online, and the announcement is only sent when the setting
-                  // allows it.
-                  if(currentRow.Cells[gridColStatus.Index].Value == null ||
-                     currentRow.Cells[gridColStatus.Index].Value == Resources.m)
+                  // Checks the status left by the previous pass: a folder that was in error is
+                  // coming online, and the announcement is only sent when the setting allows it.
+                  if(FolderStatus.Error.Equals(currentRow.Cells[gridColStatus.Index].Tag))
                   {
                     if(Settings.Default.ShowFoldersComingOnline)
                     {
@@ -354,10 +354,11 @@ namespace ShareWatcher.NewFiles
 
       foreach(BasicFileInfo_NewFiles newFileRecord in m_textFilesRecord.NewFileList)
       {
-        // When cancelled, the method returns before ExecActions_PurgeBatch and ClearNewFilesList,
-        // so this folder's list is not cleared.
+        // When cancelled, the files logged so far leave this folder's list; the rest stay for the
+        // next check.
         if(logFilesBackgroundWorker.CancellationPending)
         {
+          m_textFilesRecord.NewFileList.ExceptWith(m_textFilesRecord.NewFileList.Take(m - 1).ToList());
           e.Cancel = true;
           return;
         }

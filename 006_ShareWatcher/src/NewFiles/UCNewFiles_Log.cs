@@ -142,10 +142,10 @@ namespace ShareWatcher.NewFiles
             // must update this index.
             if (e.ColumnIndex == 2)
             {
-                // Cell 3 is the hidden PathToWatch column and cell 2 is the link column; a null
-                // cell value throws here.
+                // Cell 3 is the hidden PathToWatch column; the found file is the folder (cell 1)
+                // joined with the file name of the link column (cell 2). A null cell value throws here.
                 AppAction.Request_OpenNewFile_Polled(PB.Rows[e.RowIndex].Cells[3].Value.ToString(),
-                                                     PB.Rows[e.RowIndex].Cells[2].Value.ToString());
+                                                     Path.Combine(PB.Rows[e.RowIndex].Cells[1].Value.ToString(), PB.Rows[e.RowIndex].Cells[2].Value.ToString()));
             }
         }
         #endregion
@@ -162,10 +162,9 @@ namespace ShareWatcher.NewFiles
                 return;
             }
 
-            // Values go in grid order Found at, Folder, Filename, PathToWatch, so Filename lands
-            // in the Folder column and Folder in the Filename link column. Insert at 0 keeps the
-            // newest row on top.
-            PB.Rows.Insert(0, Item.PK.ToString(), Item.Filename, Item.Folder, Item.PathToWatch);
+            // Values go in grid order Found at, Folder, Filename, PathToWatch. Insert at 0 keeps
+            // the newest row on top.
+            PB.Rows.Insert(0, Item.PK.ToString(), Item.Folder, Item.Filename, Item.PathToWatch);
             ActCopyFullNames.Enabled = true;
         }
 
