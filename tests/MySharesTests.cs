@@ -249,7 +249,7 @@ namespace ShareWatcher.Tests
                     Shares.Click(log, "View log files");
                 }
                 Assert.Equal(new[] { row.PK.ToString(), "alice", "/srv/share/report.doc" }, Assert.Single(shown));
-                Assert.Equal(new[] { row.PK.ToString() + @"\alice\/srv/share/report.doc" }, File.ReadAllLines(csv));
+                Assert.Equal(new[] { row.PK.ToString() + ",alice,/srv/share/report.doc" }, File.ReadAllLines(csv));
             }
             finally
             {

@@ -124,7 +124,15 @@ namespace ShareWatcher.Tests
                     d.btOK.PerformClick();
                 },
                 d => { if (ChooseType(d, IgnoreType.Pattern)) { Pattern(d).Text = "*.tmp"; d.btOK.PerformClick(); } },
-                d => { if (ChooseType(d, IgnoreType.Pattern)) { Pattern(d).Text = "*three*"; d.btOK.PerformClick(); } },
+                d =>
+                {
+                    if (!ChooseType(d, IgnoreType.File))
+                        return;
+                    d.tbFileOrFolder.Text = three;
+                    ((RadioButton)d.Controls.Find("rbAllLocations", true)[0]).Checked = true;
+                    Raise(d.tbFileOrFolder, "OnLeave");
+                    d.btOK.PerformClick();
+                },
                 d => { Pattern(d).Text = "*.log"; d.btOK.PerformClick(); }
             });
             var shown = new List<string>();
@@ -149,7 +157,7 @@ namespace ShareWatcher.Tests
                         }
                         Select(list, "*.tmp");
                         Shares.Click(list, "Edit");
-                        Select(list, "*three*");
+                        Select(list, "three.txt");
                         Shares.Click(list, "Remove");
                         shown.AddRange(Shares.Find<UCFilesToIgnore>(list).RulesGrid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
                         Raise(Shares.Find<LinkLabel>(list), "OnClick");

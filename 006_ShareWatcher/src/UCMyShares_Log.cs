@@ -209,9 +209,9 @@ namespace ShareWatcher
                 {
                     foreach (DataGridViewRow r in mGrid.grid.Rows)
                     {
-                        // Each line joins the first three cell values with backslashes, so cells
-                        // "a", "b" and "c" give "a\b\c".
-                        sw.WriteLine(r.Cells[0].Value.ToString() + @"\" + r.Cells[1].Value.ToString() + @"\" + r.Cells[2].Value.ToString());
+                        // Each line joins the first three cell values with commas, so cells
+                        // "a", "b" and "c" give "a,b,c".
+                        sw.WriteLine(r.Cells[0].Value.ToString() + "," + r.Cells[1].Value.ToString() + "," + r.Cells[2].Value.ToString());
                     }
                 }
 

@@ -599,9 +599,11 @@ namespace ShareWatcher
 
         private void FilePath_Leave(object sender, EventArgs e)
         {
-            // Leaving the path box always sets FilePath to the full text, whichever rule radio is
-            // checked.
+            // Leaving the path box sets FilePath to the full text, then to what the checked rule
+            // radio takes from it.
             FilePath = tbFileOrFolder.Text;
+            rbAllLocations_CheckedChanged(sender, e);
+            rbPatternFileExtension_CheckedChanged(sender, e);
         }
 
         private void timer1_Tick(object sender, EventArgs e)
