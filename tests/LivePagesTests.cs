@@ -294,7 +294,22 @@ namespace ShareWatcher.Tests
                 var page = live.Page(PathWatcherForLiveType.NewFiles, new IgnoreRows("test-live-new"));
                 DataGridView grid = Folders(page).grid;
 
-                Dialog(page, "toolStripButton1", f => { Set(f, "txtToMonitorPath", a); Set(f, "chkIsIncludeSubFolder", true); f.btOK.PerformClick(); });
+                // The folder is picked with Browse: Mono's FolderBrowserDialog (the folder picker's
+                // stand-in) shows a form whose owner is the dialog.
+                using (Ui.When<Form>(f =>
+                {
+                    if (f.Text != "Browse For Folder") return;
+                    Field<FolderBrowserDialog>(f, "owner").SelectedPath = a;
+                    Shares.Find<Button>(f, o => o.Text == "OK").PerformClick();
+                }))
+                    Dialog(page, "toolStripButton1", f =>
+                    {
+                        Field<Button>(f, "btnToPathFolderBrowser").PerformClick();
+                        Set(f, "chkIsIncludeSubFolder", true);
+                        f.btOK.PerformClick();
+                        if (f.Visible)
+                            f.btCancel.PerformClick();
+                    });
                 Assert.Equal(a, WatchedFolders(page)[a].Path);
                 Assert.True(WatchedFolders(page)[a].IncludeSubdirectories);
 
@@ -338,11 +353,14 @@ namespace ShareWatcher.Tests
                 var stillOpen = new List<bool>();
                 foreach (string path in new[] { "  ", live.Folder })
                     Dialog(page, "toolStripButton1", f => { Set(f, "txtToMonitorPath", path); f.btOK.PerformClick(); stillOpen.Add(f.Visible); f.btCancel.PerformClick(); });
+                // A QuickMove action needs ShareWatcher Pro, as the other actions do.
+                Dialog(page, "toolStripButton1", f => { Field<ToolStripItem>(f, "menuAddQuickMove").PerformClick(); f.btCancel.PerformClick(); });
 
                 Assert.Equal(new[] { true, true }, stillOpen);
-                Assert.Equal(2, texts.Count);
+                Assert.Equal(3, texts.Count);
                 Assert.Contains("Please specify a path to watch", texts[0]);
                 Assert.Contains("already in the locations to watch list", texts[1]);
+                Assert.Contains("Quick Move actions are available only for Pro users", texts[2]);
                 Assert.Single(Folders(page).grid.Rows.Cast<DataGridViewRow>());
                 var saved = new PathWatcherDataFile(PathWatcherForLiveType.NewFiles);
                 saved.Load();
@@ -459,6 +477,23 @@ namespace ShareWatcher.Tests
                     options.ProcessFoldersOnStartup = processFoldersOnStartup;
                     options.Save();
                 }
+            }
+        }
+
+        [Fact]
+        public void AFolderMissingAtTheFirstRefreshIsWatchedAtTheNextReCheck()
+        {
+            using (var live = new Live(eProduct.ShareWatcher, eProduct.AllMyServices))
+            {
+                string later = Path.Combine(live.Folder, "later");
+                SaveFolder(PathWatcherForLiveType.NewFiles, later);
+                var page = live.Page(PathWatcherForLiveType.NewFiles, new IgnoreRows("test-live-new"));
+                var folders = Field<UCFiles_Folders>(page, "UCFiles_LiveView");
+                WaitFor(() => !Field<System.Windows.Forms.Timer>(folders, "timerLiveFileWatching").Enabled);
+                Directory.CreateDirectory(later);
+                // The re-check runs every 5 minutes; the test shortens the page's timer itself.
+                Field<System.Windows.Forms.Timer>(folders, "timerRefreshFoldersToWatch").Interval = 200;
+                WaitWatching(page, later);
             }
         }
 

@@ -302,10 +302,11 @@ namespace ShareWatcher.LiveFileWatch
 
                     if (Result == CommonFileDialogResult.Ok)
                     {
-                        // In FolderWatcher any chosen folder is accepted. In QuickMove both checks
-                        // must pass. Because of short-circuiting, the network prompt only appears
-                        // after the system-folder check succeeds.
+                        // In FolderWatcher and ShareWatcher any chosen folder is accepted. In
+                        // QuickMove both checks must pass. Because of short-circuiting, the network
+                        // prompt only appears after the system-folder check succeeds.
                         if (_LiveFile_Application == LiveFile_Application.FolderWatcher ||
+                            _LiveFile_Application == LiveFile_Application.ShareWatcher ||
                             (_LiveFile_Application == LiveFile_Application.QuickMove && IsValidForQuickMove(cofd.FileName) && IsValidForQuickMoveNetwork(cofd.FileName)))
                         {
                             txtToMonitorPath.Text = cofd.FileName;
@@ -637,13 +638,14 @@ namespace ShareWatcher.LiveFileWatch
         }
 
         /// <summary>
-        /// Quick Move is free in the QuickMove application and needs Pro in FolderWatcher. Any
-        /// other application value is refused.
+        /// Quick Move is free in the QuickMove application and needs Pro in FolderWatcher and
+        /// ShareWatcher. Any other application value is refused.
         /// </summary>
         bool IsValidForCLLicenseType_QuickMove()
         {
             switch (_LiveFile_Application)
             {
+                case LiveFile_Application.ShareWatcher:
                 case LiveFile_Application.FolderWatcher:
                     if (!CLLicense.GonePro(eProduct.ShareWatcher))
                     {

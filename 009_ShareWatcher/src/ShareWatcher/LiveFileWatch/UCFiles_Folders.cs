@@ -91,6 +91,7 @@ namespace ShareWatcher.LiveFileWatch
       // reports them.
       pathWatcher.LoadFoldersToWatch();
       this.timerLiveFileWatching.Enabled = true;
+      this.timerRefreshFoldersToWatch.Enabled = true;
       // timer1 fires once, 5000 ms after load, to scan all folders.
       if (Properties.Settings.Default.ProcessFoldersOnStartup)
         this.timer1.Enabled = true;
