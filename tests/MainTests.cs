@@ -194,6 +194,38 @@ namespace ShareWatcher.Tests
         }
 
         [Fact]
+        public void ACheckForUpdatesReArmsThePeriodicCheckForAnyPeriodAndResumesTheSearch()
+        {
+            var triggers = new List<bool>();
+            FenriVo.CommonClasses.dStdBool trigger = triggers.Add;
+            Main main = null;
+            using (Ui.AnswerMessages(new List<string>()))
+            {
+                try
+                {
+                    Properties.Settings.Default.PeriodicUpdateCheckDays = 31;
+                    main = Start();
+                    var timer = (System.Windows.Forms.Timer)Field(main, "timerAutoUpdateTimer");
+                    Pump(() => timer.Enabled);
+                    AppAction.VersionUpdateTriggered += trigger;
+                    // No update server is set up here: the check fails and ends.
+                    Click(main, "actionCheckForUpdates_Execute");
+                    Pump(() => triggers.Count == 2);
+                    Assert.Equal(new[] { true, false }, triggers);
+                    Assert.Equal(int.MaxValue, timer.Interval);
+                    Assert.True(timer.Enabled);
+                    main.Close();
+                }
+                finally
+                {
+                    Properties.Settings.Default.PeriodicUpdateCheckDays = 5;
+                    AppAction.VersionUpdateTriggered -= trigger;
+                    if (main != null) Forget(main);
+                }
+            }
+        }
+
+        [Fact]
         public void AnUnhandledErrorIsShownInTheProgramsMessageBox()
         {
             var texts = new List<string>();

@@ -374,11 +374,10 @@ namespace ShareWatcher.Tests
                     new[] { "qPicBox_NewFiles_Help", help + "settings_newfiles.html" },
                     new[] { "qPicBox_NewFiles_IgnoreHelp", help + "settings_newfiles.html" },
                     new[] { "qPicBox_DelFiles_Help", help + "settings_delfiles.html" },
-                    // Sections the help switch has no page for open the help home.
-                    new[] { "qPicBox_App_Help", help },
-                    new[] { "qPicBox_Network_Help", help },
-                    new[] { "qPicBox_Common_Help", help },
-                    new[] { "qPicBox_NewFiles_NotifyHelp", help },
+                    new[] { "qPicBox_App_Help", help + "settings_application.html" },
+                    new[] { "qPicBox_Network_Help", help + "settings_connectivity.html" },
+                    new[] { "qPicBox_Common_Help", help + "settings_common_file_change.html" },
+                    new[] { "qPicBox_NewFiles_NotifyHelp", help + "settings_common_file_change.html" },
                 };
                 using (var page = new Page())
                 {

@@ -1115,10 +1115,10 @@ namespace ShareWatcher
                 return;
             }
 
-            // schedule the next periodic check
+            // schedule the next periodic check, at most the timer's longest interval (about 24.8 days) away
             if (Properties.Settings.Default.DoPeriodicUpdateChecks)
             {
-                timerAutoUpdateTimer.Interval = 86400000 * Properties.Settings.Default.PeriodicUpdateCheckDays;
+                timerAutoUpdateTimer.Interval = (int)Math.Min(int.MaxValue, 86400000L * Properties.Settings.Default.PeriodicUpdateCheckDays);
                 timerAutoUpdateTimer.Enabled = true;
             }
 

@@ -2,7 +2,8 @@ namespace ShareWatcher
 {
     /// <summary>
     /// The help pages of ShareWatcher. Sections without a page of their own in ShareWatcherHelp
-    /// open the help home.
+    /// open the help home; the names the callers give a page that the switch names otherwise are
+    /// the same member.
     /// </summary>
     public enum HelpSection
     {
@@ -10,11 +11,8 @@ namespace ShareWatcher
         General,
         Dashboard,
         MyShares,
-        MySharesLive,
         MyShares_Log,
         MyShares_LogViewer,
-        LogFeedMyShares_Live,
-        LogFeedMyShares_Archive,
         NewFiles,
         NewFiles_Polling,
         NewFiles_Polling_Log,
@@ -31,17 +29,12 @@ namespace ShareWatcher
         FolderWatch_FolderToMonitor,
         FileChangeMonitor_ManageFileWatchers,
         AddNewFolderToWatch,
-        addFolderToWatch,
         AddEditIgnoreList,
         IgnoreFromRightClick,
         Items_To_Backup,
-        Command,
-        Settings_App,
         Settings_Application,
-        Settings_Common,
         Settings_CommonFileChangeSettings,
         Settings_Connectivity,
-        Settings_Network,
         Settings_MyShares,
         Settings_NewFiles,
         Settings_NewFiles_Common,
@@ -51,11 +44,20 @@ namespace ShareWatcher
         Actions_EventLog,
         Actions_QuickMove,
         Actions_Sound,
-        AddAction_ModifyEvent,
-        AddAction_ModifyQuickMove,
-        PlayEmailAction,
         Available_SMTP_Servers,
-        UsingActionsWhichMustBeConfigured_Email_Configuration,
-        PollingVsLive
+        PollingVsLive,
+        // The callers' names for the same pages.
+        MySharesLive = MyShares,
+        LogFeedMyShares_Live = MyShares_Log,
+        LogFeedMyShares_Archive = MyShares_LogViewer,
+        addFolderToWatch = AddNewFolderToWatch,
+        Settings_App = Settings_Application,
+        Settings_Common = Settings_CommonFileChangeSettings,
+        Settings_Network = Settings_Connectivity,
+        Command = Actions_CustomComm,
+        UsingActionsWhichMustBeConfigured_Email_Configuration = Actions_Email,
+        AddAction_ModifyEvent = Actions_EventLog,
+        AddAction_ModifyQuickMove = Actions_QuickMove,
+        PlayEmailAction = Actions_Sound
     }
 }
