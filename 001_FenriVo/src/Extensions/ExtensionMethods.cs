@@ -92,7 +92,7 @@ namespace Extensions
         public static DataGridViewRow FocusedRow(this DataGridView grid)
         {
             if (grid.CurrentCell != null)
-                return grid.SelectedRows[0];
+                return grid.Rows[grid.CurrentCell.RowIndex];
             return null;
         }
         /// <summary>
