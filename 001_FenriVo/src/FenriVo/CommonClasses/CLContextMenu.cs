@@ -98,7 +98,20 @@ namespace FenriVo.CommonClasses
         /// </summary>
         public void AddParentAndSubMenuItem(UseOn useOn, string ParentName, string ChildName, string ChildCommand, string[] ChildCommandParams, string ChildIconPath, MultiSelectModels MultiSelectModel)
         {
-            AddParentKey(GetUseString(useOn) + _TheShellKey, _KeyPrefix + ParentName, ParentName, _KeyPrefix + ChildName, ChildCommand, _ParentIconPath, ChildIconPath, MultiSelectModel);
+            if (useOn == UseOn.WhiteSpace)
+            {
+                foreach (var item in Enum.GetNames(typeof(UseOn)))
+                {
+                    if ((GetUseString(item) != UseOn.WhiteSpace) && (GetUseString(item) != UseOn.NotFound))
+                    {
+                        AddParentKey(GetUseString(GetUseString(item)) + _TheShellKey, _KeyPrefix + ParentName, ParentName, _KeyPrefix + ChildName, ChildCommand, _ParentIconPath, ChildIconPath, MultiSelectModel);
+                    }
+                }
+            }
+            else
+            {
+                AddParentKey(GetUseString(useOn) + _TheShellKey, _KeyPrefix + ParentName, ParentName, _KeyPrefix + ChildName, ChildCommand, _ParentIconPath, ChildIconPath, MultiSelectModel);
+            }
             AddKeyAndCommandSubKey(Registry.LocalMachine, _TheShellKeyLM, _KeyPrefix + ChildName, ChildName, ChildCommand, ChildCommandParams, ChildIconPath, MultiSelectModel);
         }
 
@@ -198,10 +211,7 @@ namespace FenriVo.CommonClasses
                     {
                         rk.SetValue("", KeyDisplayName);                              //All key Items must have a dsplay Name
 
-                        if (IconPath != string.Empty)
-                        {
-                            rk.SetValue("MultiSelectModels.Document", "Player");
-                        }
+                        rk.SetValue("MultiSelectModel", "Single");
                     }
                 }
 
@@ -266,7 +276,7 @@ namespace FenriVo.CommonClasses
                 if (cmd != null)
                 {
                     string ListValue = (string)cmd.GetValue("SubCommands", string.Empty);//list for all child keys in a context menu
-                    if (ListValue.Contains(ChildKey) == false)             //Child Key has not been added so add
+                    if ((";" + ListValue).Contains(";" + ChildKey + ";") == false)             //Child Key has not been added so add
                     {
 
 
@@ -307,7 +317,7 @@ namespace FenriVo.CommonClasses
             {
                 string ListValue = (string)cmd.GetValue("SubCommands", string.Empty);               //Get the string list associated eg item1;item2
                 // For example, "pA;pB;" without pA leaves "pB;".
-                ListValue = ListValue.Replace(CommandToBeRemoved + ";", string.Empty);              //Remove the requested item from the list;
+                ListValue = (";" + ListValue).Replace(";" + CommandToBeRemoved + ";", ";").Substring(1);              //Remove the requested item from the list;
 
 
                 // Once no children remain, the parent key itself is deleted.
