@@ -34,7 +34,7 @@ namespace FenriVo.CommonClasses
             try
             {
                 var myInterfaces = NetworkInterface.GetAllNetworkInterfaces()
-                                    .Where(xNetworkInterface => xNetworkInterface.OperationalStatus == OperationalStatus.Up)
+                                    .Where(xNetworkInterface => xNetworkInterface.OperationalStatus == OperationalStatus.Up && xNetworkInterface.GetIPProperties().GatewayAddresses.Count > 0)
                                     .Select(xNetworkInterface => xNetworkInterface.GetIPProperties().GatewayAddresses[0].Address.ToString())
                                     .FirstOrDefault();
                 return myInterfaces;
