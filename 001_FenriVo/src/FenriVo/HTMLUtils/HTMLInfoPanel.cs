@@ -32,10 +32,10 @@ namespace FenriVo.HTMLUtils
         public string Content_FontStyle = "normal";
         public string Content_FontColor;
         /// <summary>
-        /// With these defaults, Content, ContentHeader1 and ParagraphDivider text is drawn struck
-        /// through unless the decoration is changed to "none".
+        /// With these defaults, Content, ContentHeader1 and ParagraphDivider text is drawn without
+        /// decoration unless the decoration is changed from "none".
         /// </summary>
-        public string Content_Fontdecoration = "line-through";
+        public string Content_Fontdecoration = "none";
         public string Content_TextAlign = "left";
         public string Content_MarginLeft = "20px";
 
@@ -53,7 +53,7 @@ namespace FenriVo.HTMLUtils
         public string ContentHeader1_FontWeight = "1000";
         public string ContentHeader1_FontStyle = "normal";
         public string ContentHeader1_FontColor;
-        public string ContentHeader1_Fontdecoration = "line-through";
+        public string ContentHeader1_Fontdecoration = "none";
         public string ContentHeader1_TextAlign = "left";
         public string ContentHeader1_MarginLeft = "20px";
 
@@ -62,7 +62,7 @@ namespace FenriVo.HTMLUtils
         public string ParagraphDivider_FontWeight = "normal";
         public string ParagraphDivider_FontStyle = "normal";
         public string ParagraphDivider_FontColor;
-        public string ParagraphDivider_Fontdecoration = "line-through";
+        public string ParagraphDivider_Fontdecoration = "none";
         public string ParagraphDivider_TextAlign = "center";
         
         public void Start()
