@@ -17,7 +17,7 @@ namespace FenriVo.HelpSystems
         [Description("Hint Type."), DisplayName("Hint Type"), Category("Custom Settings")]
         public HintType HintType
         {
-            set { hintType = value; }
+            set { hintType = value; this.SetHintType(value); }
             get { return hintType; }
         }
 
@@ -47,7 +47,7 @@ namespace FenriVo.HelpSystems
         {
             if (OnHelpLinkClicked != null)
             {
-                OnHelpLinkClicked(Sender, Arg);
+                OnHelpLinkClicked(this, Arg);
             }
         }
 
@@ -62,7 +62,7 @@ namespace FenriVo.HelpSystems
         {
             if (OnCloseHint != null)
             {
-                OnCloseHint(Sender, Arg);
+                OnCloseHint(this, Arg);
             }
             // The serial number is recorded as hidden, so CanShowHint returns false for it when
             // the banner loads again.
