@@ -66,7 +66,11 @@ namespace FenriVo.Security
         public string NewKey()
         {
             TripleDESCryptoServiceProvider new3des = (TripleDESCryptoServiceProvider)TripleDES.Create();
-            return System.Text.Encoding.ASCII.GetString(new3des.Key);
+            byte[] keyBytes = new3des.Key;
+            char[] keyChars = new char[keyBytes.Length];
+            for (int i = 0; i < keyBytes.Length; i++)
+                keyChars[i] = (char)('!' + keyBytes[i] % ('~' - '!' + 1));
+            return new string(keyChars);
         }
     }
 }
