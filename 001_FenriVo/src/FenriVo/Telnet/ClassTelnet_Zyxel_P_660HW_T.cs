@@ -31,9 +31,16 @@ namespace FenriVo.Telnet
             }
 
             var myBuilder = new StringBuilder();
+            int lastLength = -1;
             do
             {
+                if (TelnetState != TelnetStateEnum.Connected)
+                    return null;
                 ParseTelnet(myBuilder);
+                // No new output during a whole timeout period: give up like a lost connection.
+                if (myBuilder.Length == lastLength)
+                    return null;
+                lastLength = myBuilder.Length;
                 Thread.Sleep(ConnectionTimeout_ms);
                 CallMessageReturned(myBuilder.ToString());
             } while (!myBuilder.ToString().Contains("]") && !myBuilder.ToString().Contains(":"));
