@@ -325,6 +325,7 @@ namespace FenriVo.Telnet
                 WriteLine(Command);
                 // Clear Buffer before new command into line - sooo important
                 string dataReceived = Read();
+                if (dataReceived == null) return false;
                 MessageReturned?.Invoke(dataReceived);
                 Data_Received?.Invoke("Data Returned from TCPIP Loop");
                 return true;
