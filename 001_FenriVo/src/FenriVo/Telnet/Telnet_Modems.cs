@@ -52,10 +52,8 @@ namespace FenriVo.Telnet
         {
             if (base.Connect())
             {
-                // The result of Login is not checked; Connect reports true even when the password
-                // is refused.
-                Login(Password);
-                return true;
+                // Connect reports true only when the login succeeds.
+                return Login(Password);
             }
 
             return false;
@@ -67,7 +65,7 @@ namespace FenriVo.Telnet
 
             // The password prompt is recognised only by the reply ending in a colon once trailing
             // whitespace is trimmed.
-            string strResult = Read();
+            string strResult = Read() ?? "";
 
             if (!strResult.TrimEnd().EndsWith(":"))
             {
@@ -87,13 +85,13 @@ namespace FenriVo.Telnet
             // already Connected.
             WriteLine(Password);
 
-            strResult = Read();
+            strResult = Read() ?? "";
 
 
             string strCheck = strResult.TrimEnd();
             // Takes the last non-whitespace character of the reply; a prompt ending in ">" or "#"
             // counts as logged in.
-            strCheck = strResult.Substring(strCheck.Length-1, 1);
+            strCheck = strCheck.Length > 0 ? strCheck.Substring(strCheck.Length - 1, 1) : "";
             if (strCheck != ">" && strCheck != "#" )
             {
                 if (LoginFailed_BadPW != null)
