@@ -73,6 +73,7 @@ namespace FenriVo.Updater
             _HTTPRequest.Timeout = InternetTimeOutDelay_MilliSec;
 
             byte[] buff = new byte[buffLength];
+            _OperationToPerform = FileStreamInteruptType.Continue;
 
 
             int contentLen;
