@@ -54,7 +54,10 @@ namespace Dalvador.Controls
         {
             // Removing first lets a control be rebound, since Dictionary.Add throws on an existing
             // key. A null action only unbinds.
+            Action old;
+            if (Acts.TryGetValue(cmp, out old)) DetachClick(old);
             Acts.Remove(cmp);
+            if (old != null) AttachClick(old);
             if (act != null)
             {
                 Acts.Add(cmp, act);
