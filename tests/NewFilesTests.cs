@@ -371,8 +371,9 @@ namespace ShareWatcher.Tests
             OpenPage();
 
             // The add runs the first search: each file is seen once and held back until a second
-            // search finds it the same size (the program's "double take").
-            AddFolder(watched, "*.txt", subFolders: true);
+            // search finds it the same size (the program's "double take"), a.txt too, though both
+            // patterns list it.
+            AddFolder(watched, "*.txt;a*", subFolders: true);
             Assert.Empty(Logged());
 
             // New folders are logged too (the dialog's default).

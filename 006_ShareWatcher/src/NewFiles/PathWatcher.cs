@@ -32,6 +32,8 @@ namespace ShareWatcher.NewFiles
 
         private bool searchCancelRequested;
 
+        private bool scanIncomplete;
+
         private static PathWatcher instance = null;
         private static readonly object instanceLock = new object();
 
@@ -336,11 +338,13 @@ namespace ShareWatcher.NewFiles
             }
             catch
             {
+                this.scanIncomplete = true;
                 return NewFilesFound;
             }
         }
         public void GetNewFiles(PathToWatchRecord_New pPathToWatchRecord)
         {
+            this.scanIncomplete = false;
             try
             {
                 List<BasicFileInfo_NewFiles> NewFileListBasicFileInfo = new List<BasicFileInfo_NewFiles>();
@@ -410,13 +414,24 @@ namespace ShareWatcher.NewFiles
                                             this.FolderSearchStarted(fs);
                                         }
 
-                                        DirectoryInfo = new DirectoryInfo(fs);
-                                        NewFileListBasicFileInfo.AddRange((DirectoryInfo.GetFiles(pattern, SearchOption.TopDirectoryOnly)).ToList().ToBasicFileInfo());
+                                        // One unreadable folder leaves the scan incomplete
+                                        // without hiding the folders after it.
+                                        try
+                                        {
+                                            DirectoryInfo = new DirectoryInfo(fs);
+                                            NewFileListBasicFileInfo.AddRange((DirectoryInfo.GetFiles(pattern, SearchOption.TopDirectoryOnly)).ToList().ToBasicFileInfo());
+                                        }
+                                        catch
+                                        {
+                                            this.scanIncomplete = true;
+                                        }
                                     }
                                 }
                             }
                             catch
-                            { }
+                            {
+                                this.scanIncomplete = true;
+                            }
                             break;
 
                         case PathType.FTP:
@@ -438,11 +453,19 @@ namespace ShareWatcher.NewFiles
 
                 // A new file is held back in two stages: first sighting puts it at Stage1 in
                 // history, and it reaches NewFileList only once a later scan sees the same size.
+                HashSet<string> seenThisPass = new HashSet<string>();
                 foreach (BasicFileInfo_NewFiles newfifi in NewFileListBasicFileInfo)
                 {
                     if (this.searchCancelRequested)
                     {
                         break;
+                    }
+
+                    // A file listed twice (overlapping patterns) is taken once, so it cannot pass
+                    // both stages in one scan.
+                    if (!seenThisPass.Add(newfifi.FullName.ToLower()))
+                    {
+                        continue;
                     }
 
                     if (!FileExits(pPathToWatchRecord, newfifi.FullName))
@@ -485,9 +508,9 @@ namespace ShareWatcher.NewFiles
                     }
                 }
 
-                // History is pruned and saved only for a full scan. After a cancelled scan the
-                // partial list would wrongly drop files that are still present.
-                if (!this.searchCancelRequested)
+                // History is pruned and saved only for a full scan. After a cancelled or failed
+                // scan the partial list would wrongly drop files that are still present.
+                if (!this.searchCancelRequested && !this.scanIncomplete)
                 {
                     if (this.FolderSearchStarted != null)
                     {
@@ -533,11 +556,16 @@ namespace ShareWatcher.NewFiles
             {
                 PathToWatchRecord__.EncryptSensitiveFields();
             }
-            DataFile.DataTable.Save();
-
-            foreach (PathToWatchRecord_New PathToWatchRecord__ in DataFile.DataTable.Rows)
+            try
             {
-                PathToWatchRecord__.DecryptSensitiveFields();
+                DataFile.DataTable.Save();
+            }
+            finally
+            {
+                foreach (PathToWatchRecord_New PathToWatchRecord__ in DataFile.DataTable.Rows)
+                {
+                    PathToWatchRecord__.DecryptSensitiveFields();
+                }
             }
         }
 
