@@ -40,7 +40,10 @@ namespace ShareWatcher
 
             // Subscribing to a static event keeps this control reachable until Dispose removes the
             // handler.
-            AppAction.LogFeeds_MyShares_FileAccessed += new AppAction.dMySharesAccessed(AppAction_LogFeeds_MyShares_FileAccessed);
+            if (Mode == eUCLogMode.Live)
+            {
+                AppAction.LogFeeds_MyShares_FileAccessed += new AppAction.dMySharesAccessed(AppAction_LogFeeds_MyShares_FileAccessed);
+            }
             
             SetControls(Mode);
         }
