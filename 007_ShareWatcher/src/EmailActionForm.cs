@@ -144,8 +144,15 @@ public partial class EmailActionForm : DialogBaseForm
     {
         if (ValidateControls())
         {
+            int port;
+            if (!int.TryParse(txtPort.Text, out port))
+            {
+                errorProvider.SetError(lblPort, UIMessages.SingleValueInputError);
+                return false;
+            }
+            errorProvider.SetError(lblPort, "");
             _originalAction.Host = txtHost.Text;
-            _originalAction.Port = Convert.ToInt32(txtPort.Text);
+            _originalAction.Port = port;
             _originalAction.SSL = chkSSL.Checked;
             _originalAction.Username = txtUsername.Text;
             _originalAction.PW = txtPassword.Text;
