@@ -535,9 +535,17 @@ public partial class IgnoreListEditDialog : DialogBaseForm
 
     private void FileOrFolderToIgnore_Leave(object sender, EventArgs e)
     {
-        // Leaving the box stores the raw text, replacing any name or extension derived by the
-        // radio handlers until a radio changes again.
+        // Leaving the box stores the raw text, then derives the name or extension again when the
+        // checked radio asks for one.
         this.FileOrFolderSelection = this.pathTextBox.Text;
+        if (this.radIgnoreAll.Checked)
+        {
+            this.UpdateOptions_1();
+        }
+        else if (this.radMatchFilesWithSameExt.Checked)
+        {
+            this.UpdateOptions_4();
+        }
     }
 
     protected override void Dispose(bool disposing)
