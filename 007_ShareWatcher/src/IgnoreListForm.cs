@@ -26,9 +26,11 @@ public class IgnoreListForm : DialogBaseForm
         this.swModule = swModule;
 
         actionButton.Visible = false;
-        // The hidden action button leaves the dismiss button as the only button, and its text is
-        // set to the help sentence.
-        dismissButton.Text = "Ignore list is a list of XML filenames that are not to be logged.";
+        // The hidden action button leaves the dismiss button as the only button. The help sentence
+        // goes to the caption label and its tooltip.
+        dismissButton.Text = "Close";
+        lblCaption.Text = "Ignore list is a list of XML filenames that are not to be logged.";
+        toolTip.SetToolTip(lblCaption, lblCaption.Text);
 
         ignoreListCtrl.LoadIgnoreFile(filesToIgnore);
         SetFormDependantFormat();
