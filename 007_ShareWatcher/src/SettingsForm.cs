@@ -28,9 +28,11 @@ public class SettingsForm : DialogBaseForm
 		{
 			this.components.Dispose();
 		}
-		// computersControl is disposed on every call, including the finalizer path where disposing
-		// is false.
-		this.computersControl.Dispose();
+		// computersControl is disposed only when disposing is true, never on the finalizer path.
+		if (disposing)
+		{
+			this.computersControl.Dispose();
+		}
 		base.Dispose(disposing);
 	}
 
