@@ -53,6 +53,29 @@ namespace ShareWatcher.Tests
             }
         }
 
+        [Fact]
+        public void AnEditThatAnotherRuleCoversIsRefusedAndTheRuleStays()
+        {
+            var skipList = new IgnoreRows("MyShares-Tests-" + Path.GetRandomFileName());
+            try
+            {
+                DateTime first = DateTime.Now;
+                skipList.AddRow(new IgnoreRow { PK = first, FileOrFolder = "/srv/share/sub", Pattern = "" }, true, false);
+                skipList.AddRow(new IgnoreRow { PK = first.AddSeconds(1), FileOrFolder = "/srv/share", Pattern = "" }, true, false);
+
+                RowResult edit = skipList.Edit(new IgnoreRow { PK = first, FileOrFolder = "/srv/share/sub/a.txt", Pattern = "" });
+                Assert.False(edit.Success);
+                Assert.Equal("/srv/share", edit.Response);
+
+                skipList.Load();
+                Assert.Equal(new[] { "/srv/share", "/srv/share/sub" }, skipList.DataTable.Rows.Select(r => r.FileOrFolder).OrderBy(f => f));
+            }
+            finally
+            {
+                skipList.DeleteFile();
+            }
+        }
+
         /// <summary>
         /// Chooses the kind of rule, or cancels the dialog when it offers no choice.
         /// </summary>

@@ -59,8 +59,13 @@ namespace ShareWatcher.Common
             {
                 // Delete and add replace the row. Because AddRow checks again after the delete,
                 // the old value of this row cannot block its own edit.
+                var oldRow = Find(Row.PK, false);
                 Delete(Row.PK, true, false);
                 rr = AddRow(Row, true, LoadFirst: true);
+                if (rr.Success == false && oldRow != null)
+                {
+                    DataTable.AddRow(oldRow, ImmediateSave: true, LoadFirst: false);
+                }
                 return rr;
             }
 
