@@ -102,8 +102,10 @@ namespace ShareWatcher.Tests
             }
         }
 
-        [Fact]
-        public void AnEmailActionWithoutARecipientIsRefused()
+        [Theory]
+        [InlineData("textBoxTo", "label8")]
+        [InlineData("tbPort", "label3")]
+        public void AnEmailActionWithoutARecipientOrPortIsRefused(string emptyBox, string label)
         {
             string error = null;
             bool stayedOpen = false;
@@ -115,10 +117,11 @@ namespace ShareWatcher.Tests
                 Set(f, "textBoxUsername", "mailer");
                 Set(f, "tbPW", "secret");
                 Set(f, "textBoxFrom", "watcher@example.com");
-                Set(f, "textBoxTo", " ");
+                Set(f, "textBoxTo", "admin@example.com");
+                Set(f, emptyBox, " ");
                 f.btOK.PerformClick();
                 stayedOpen = f.Visible;
-                error = Get<ErrorProvider>(f, "errorProvider1").GetError(Get<Label>(f, "label8"));
+                error = Get<ErrorProvider>(f, "errorProvider1").GetError(Get<Label>(f, label));
                 f.btCancel.PerformClick();
             }))
             using (var dialog = watcher.NewFolderDialog())

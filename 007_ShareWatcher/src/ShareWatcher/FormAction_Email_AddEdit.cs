@@ -376,6 +376,11 @@ namespace ShareWatcher
             this.TrimTextBox((TextBox)sender, this.lSender);
         }
 
+        private void tbPort_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            this.TrimTextBox((TextBox)sender, this.label3);
+        }
+
         private void tbPort_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Control characters pass so that Backspace still works; every other non-digit key is
@@ -745,6 +750,7 @@ namespace ShareWatcher
             this.tbPort.Size = new System.Drawing.Size(39, 20);
             this.tbPort.TabIndex = 1;
             this.tbPort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbPort_KeyPress);
+            this.tbPort.Validating += new System.ComponentModel.CancelEventHandler(this.tbPort_Validating);
             // 
             // checkBoxSSL
             // 
