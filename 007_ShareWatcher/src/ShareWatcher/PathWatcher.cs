@@ -38,6 +38,7 @@ namespace ShareWatcher
         public int FTPDirectoryCheckTimeOut = 60000; // 60 seconds
         private FTPFileDetail_FileZilla _fTPFileDetail = new FTPFileDetail_FileZilla();
         private bool _threadCancelled = false;
+        private bool _listingIncomplete = false;
         private FolderMethods _folderMethods = new FolderMethods();
 
         public event dFolderSearchStarted FolderSearchStarted;
@@ -364,6 +365,7 @@ namespace ShareWatcher
             }
             catch
             {
+                _listingIncomplete = true;
                 return FilesFTP;
             }
         }
@@ -379,6 +381,7 @@ namespace ShareWatcher
         {
             try
             {
+                _listingIncomplete = false;
                 List<BasicFileInfo> NewFilesInitial = new List<BasicFileInfo>();
                 List<string> directories = new List<string>();
 
@@ -442,15 +445,24 @@ namespace ShareWatcher
                                             FolderSearchStarted(dir);
                                         }
 
-                                        MyDir = new DirectoryInfo(dir);
-                                        NewFilesInitial.AddRange(MyDir.GetFiles(pattern, SearchOption.TopDirectoryOnly).ToList().ToBasicFileInfo());
+                                        // One unreadable folder leaves the listing incomplete
+                                        // without hiding the folders after it.
+                                        try
+                                        {
+                                            MyDir = new DirectoryInfo(dir);
+                                            NewFilesInitial.AddRange(MyDir.GetFiles(pattern, SearchOption.TopDirectoryOnly).ToList().ToBasicFileInfo());
+                                        }
+                                        catch
+                                        {
+                                            _listingIncomplete = true;
+                                        }
 
                                     }
                                 }
                             }
                             catch
                             {
-
+                                _listingIncomplete = true;
                             }
                             break;
                         case PathType.FTP:
@@ -476,11 +488,17 @@ namespace ShareWatcher
                     FolderSearchStarted("Done");
                 }
 
+                HashSet<string> seenThisPass = new HashSet<string>();
                 foreach (BasicFileInfo PossibleNewFile in NewFilesInitial)
                 {
                     if (_threadCancelled)
                     {
                         break;
+                    }
+
+                    if (!seenThisPass.Add(PossibleNewFile.FullName))
+                    {
+                        continue;
                     }
 
                     // Add the possible new file to the current list if not already there
@@ -532,9 +550,9 @@ namespace ShareWatcher
                     }
                 }
 
-                // A cancelled pass neither prunes the history nor saves, so an incomplete listing
+                // A cancelled or failed pass neither prunes the history nor saves, so an incomplete listing
                 // cannot drop files from FileList.
-                if (!_threadCancelled)
+                if (!_threadCancelled && !_listingIncomplete)
                 {
                     if (FolderSearchStarted != null)
                     {
@@ -592,11 +610,16 @@ namespace ShareWatcher
                     element.EncryptSensitiveFields();
                 }
 
-                using (FileStream writer = new FileStream(_fileName, FileMode.Create))
+                try
                 {
-                    XmlSerializer x = new XmlSerializer(typeof(List<PathToWatchRecord>));
-                    x.Serialize(writer, this.PathToWatchRecords);
-
+                    using (FileStream writer = new FileStream(_fileName, FileMode.Create))
+                    {
+                        XmlSerializer x = new XmlSerializer(typeof(List<PathToWatchRecord>));
+                        x.Serialize(writer, this.PathToWatchRecords);
+                    }
+                }
+                finally
+                {
                     foreach (PathToWatchRecord element in PathToWatchRecords)
                     {
                         element.DecryptSensitiveFields();
