@@ -122,8 +122,8 @@ namespace ShareWatcher.Tests
             WaitFor(() => errors.Count > 0 || Lines(output).Length == 3);
 
             Assert.Empty(errors);
-            // One argument each; the batch run has no single file, so %F% and %P% are empty.
-            Assert.Equal(new[] { " in ", "a.txt in " + folder, "b.txt in " + folder }, Lines(output).OrderBy(l => l, StringComparer.Ordinal));
+            // The parameters go to the command as they are written; the batch run has no single file, so %F% and %P% are empty.
+            Assert.Equal(new[] { "a.txt in " + folder, "b.txt in " + folder, "in" }, Lines(output).OrderBy(l => l, StringComparer.Ordinal));
         }
 
         [Fact]

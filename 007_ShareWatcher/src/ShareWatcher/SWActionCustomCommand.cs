@@ -36,7 +36,7 @@ namespace ShareWatcher
                 if (RunAsAdmin)
                     P.Verb = "runas";
                 P.FileName = CommandString;
-                P.Arguments = "\"" + FinalParams + "\"";
+                P.Arguments = FinalParams;
                 Process.Start(P);
                 ResetMessageQueue();
             }
