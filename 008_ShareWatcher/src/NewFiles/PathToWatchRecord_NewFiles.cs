@@ -207,6 +207,11 @@ namespace ShareWatcher.NewFiles
         {
             return this.FullName.ToLower() == obj.FullName.ToLower();
         }
+
+        public override int GetHashCode()
+        {
+            return FullName == null ? 0 : FullName.ToLower().GetHashCode();
+        }
     }
 
     public class Comparer : IEqualityComparer<BasicFileInfo_NewFiles>
