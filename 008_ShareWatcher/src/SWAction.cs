@@ -448,7 +448,7 @@ namespace ShareWatcher
 
                if (IsTestExecute && Messages.Messager_YesNo("Run the following? [" + CommandString + " " + parameters + "]") == DialogResult.No)
                {
-                  return;
+                  break;
                }
 
                ProcessStartInfo processInfo = new ProcessStartInfo();
