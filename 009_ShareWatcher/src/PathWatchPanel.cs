@@ -263,6 +263,28 @@ internal partial class PathWatchPanel : BaseUserControl {
     #region --- APPLICATION SPECIFIC: receive external notification of file system activity ---
 
     private void OnFileWatchProcessError(object sender, ErrorEventArgs e) {
+
+        var failedWatcher = (FileSystemWatcher)sender;
+
+        // The error arrives on a worker thread, so the watcher is rebuilt on the UI thread.
+        BeginInvoke(new Action(() => {
+            foreach (PathToWatchRecord_LiveFileWatch pathToWatchRecord in _formPanel.DataFile.DataTable.Rows) {
+                if ((pathToWatchRecord.TagClass != null) && (pathToWatchRecord.TagClass.FileSystemWatcher == failedWatcher)) {
+                    failedWatcher.EnableRaisingEvents = false;
+                    failedWatcher.Dispose();
+                    pathToWatchRecord.TagClass.FileSystemWatcher = null;
+
+                    // If the path is still unreachable the watcher stays null and a later call tries again.
+                    try {
+                        CreateFileWatcher(pathToWatchRecord);
+                    } catch {
+                    }
+
+                    VerifyPath(pathToWatchRecord);
+                    break;
+                }
+            }
+        }));
     }
 
     #endregion
