@@ -328,13 +328,13 @@ namespace ShareWatcher.LiveFileWatch
         }
 
         /// <summary>
-        /// This matches substrings of the lowercased full path, not known folder locations. For
-        /// example, "D:\Data\SystemBackup" contains "system" and is rejected. "windows" is rejected
-        /// only when it is the whole path.
+        /// Apart from the Windows folder, which is rejected only when it is the whole path, this
+        /// matches substrings of the lowercased full path, not known folder locations. For
+        /// example, "D:\Data\SystemBackup" contains "system" and is rejected.
         /// </summary>
         private bool IsValidForQuickMove(string windowsFolderPath)
         {
-            if (windowsFolderPath.ToLower() == "windows" ||
+            if (string.Equals(windowsFolderPath.TrimEnd('\\'), Environment.GetFolderPath(Environment.SpecialFolder.Windows).TrimEnd('\\'), StringComparison.OrdinalIgnoreCase) ||
                 windowsFolderPath.ToLower().Contains("userprofile") ||
                 windowsFolderPath.ToLower().Contains("localapplicationdata") ||
                 windowsFolderPath.ToLower().Contains("roamingapplicationdata") ||
