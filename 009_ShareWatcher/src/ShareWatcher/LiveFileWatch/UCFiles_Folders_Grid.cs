@@ -553,7 +553,15 @@ namespace ShareWatcher.LiveFileWatch
          }
          else
          {
-            RefreshFolderToWatch(pathToWatchRecord);
+            // The event arrives on a pool thread; the grid is refreshed on the UI thread. A page
+            // already disposed has nothing left to refresh.
+            try
+            {
+               this.BeginInvoke(new MethodInvoker(() => RefreshFolderToWatch(pathToWatchRecord)));
+            }
+            catch (InvalidOperationException)
+            {
+            }
          }
       }
 
