@@ -38,7 +38,10 @@ namespace ShareWatcher.NewFiles
         {
             // Prep must be called once after construction; Dispose unsubscribes these handlers and
             // uses _log, which is null until Prep runs.
-            AppAction.NewFileFound += new AppAction.dNewFileDetail(OnNewFileFound);
+            if (Mode == eUCLogMode.Live)
+            {
+                AppAction.NewFileFound += new AppAction.dNewFileDetail(OnNewFileFound);
+            }
             AppAction.NewFileLoggingStarted += new MethodInvoker(OnNewFileLoggingStarted);
             AppAction.NewFileLoggingComplete += new dStdBool(OnNewFileLoggingComplete);
 
