@@ -29,7 +29,10 @@ namespace ShareWatcher
                                            "Becomes..." + Environment.NewLine + 
                                            FinalParams + Environment.NewLine + 
                                            "Run this command now?")) == DialogResult.No)
+                    {
+                        ResetMessageQueue();
                         return;
+                    }
 
                 ProcessStartInfo P = new ProcessStartInfo();
                 P.UseShellExecute = true;
