@@ -214,6 +214,26 @@ namespace ShareWatcher.LiveFileWatch
       }
       private void OnError(object source, ErrorEventArgs eea)
       {
+         // The watcher stopped (buffer overflow, share gone): on the UI thread its row drops it
+         // and the folder is checked again, so a folder still there is watched anew.
+         try
+         {
+            this.BeginInvoke(new MethodInvoker(() =>
+            {
+               foreach (DataGridViewRow row in grid.Rows)
+               {
+                  if (row.Tag == source)
+                  {
+                     DelFolderWatcherObject(row.Index);
+                     RefreshFolderToWatch(pathWatcher.FindPathToWatchRecordFromPath(row.Cells[gridColFolder.Index].Value.ToString()));
+                     break;
+                  }
+               }
+            }));
+         }
+         catch (InvalidOperationException)
+         {
+         }
       }
 
       /// <summary>
