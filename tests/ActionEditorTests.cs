@@ -14,7 +14,7 @@ using Xunit;
 namespace ShareWatcher.Tests
 {
     /// <summary>
-    /// The action editors (J17-J21), opened from the polled folder dialog as the program opens them.
+    /// The action editors (e-mail, event log, sound, QuickMove, custom command), opened from the polled folder dialog as the program opens them.
     /// </summary>
     public class ActionEditorTests
     {

@@ -12,7 +12,7 @@ using Xunit;
 namespace ShareWatcher.Tests
 {
     /// <summary>
-    /// The actions a watched folder runs for the files found (J17-J21), started behind the licence
+    /// The actions a watched folder runs for the files found (e-mail, event log, sound, QuickMove, custom command), started behind the licence
     /// check, at Execute, as the new-files logging worker calls them: ExecActions for each file,
     /// then ExecActions_PurgeBatch for the folder.
     /// </summary>

@@ -15,7 +15,7 @@ using Xunit;
 namespace ShareWatcher.Tests
 {
     /// <summary>
-    /// The Settings page (issue 9): saving and reading back, the watchers' pick-up, the page's
+    /// The Settings page: saving and reading back, the watchers' pick-up, the page's
     /// checks, the e-mail test, the data-files and hints buttons, help, and the legacy move. Each
     /// test starts and ends with the default settings.
     /// </summary>
