@@ -173,7 +173,7 @@ namespace ShareWatcher.LiveFileWatch
     {
       if (this.ucFiles_Folders_Grid.grid.SelectedRows.Count == 0)
         return;
-      this.ucFiles_Folders_Grid.RefreshFoldersToWatchx();
+      this.ucFiles_Folders_Grid.RefreshFoldersToWatch();
       StaticMessages.ShortMessages.Info_OK(LocaleDB.Get(40013));
     }
 
@@ -279,7 +279,7 @@ namespace ShareWatcher.LiveFileWatch
       // (interval 300000 ms).
       this.timerRefreshFoldersToWatch.Enabled = false;
       if (this.LicOK())
-        this.ucFiles_Folders_Grid.RefreshFoldersToWatchx();
+        this.ucFiles_Folders_Grid.RefreshFoldersToWatch();
       this.timerRefreshFoldersToWatch.Enabled = true;
     }
 
@@ -289,7 +289,7 @@ namespace ShareWatcher.LiveFileWatch
       this.timerLiveFileWatching.Enabled = false;
       if (!this.LicOK())
         return;
-      this.ucFiles_Folders_Grid.RefreshFoldersToWatchx();
+      this.ucFiles_Folders_Grid.RefreshFoldersToWatch();
     }
 
     private void actionCheckFolder_Execute(object sender, EventArgs e)

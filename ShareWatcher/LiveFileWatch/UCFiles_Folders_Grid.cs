@@ -353,7 +353,7 @@ namespace ShareWatcher.LiveFileWatch
 
 
 
-      public void RefreshFoldersToWatchx()
+      public void RefreshFoldersToWatch()
       {
          foreach (PathToWatchRecord_LiveFileWatch pathToWatchRecord in pathWatcher.DataFile.DataTable.Rows)
          {
