@@ -249,9 +249,9 @@ namespace ShareWatcher.LiveFileWatch
 
          if (e.ColumnIndex == 0)
          {
-            string s0 = grid.Rows[e.RowIndex].Cells[gridColStatus.Name].ToolTipText;
+            string statusTip = grid.Rows[e.RowIndex].Cells[gridColStatus.Name].ToolTipText;
 
-            if (s0 != FolderStatus_OK && s0 != FolderStatus_Disabled)
+            if (statusTip != FolderStatus_OK && statusTip != FolderStatus_Disabled)
             {
                Messages.Error("Please check that the path is valid by clicking the status icon.");
                return;
@@ -293,8 +293,7 @@ namespace ShareWatcher.LiveFileWatch
       {
          PathToWatchRecord_LiveFileWatch pathToWatchRecord = pathWatcher.FindPathToWatchRecordFromPath(pDiraw);
          PathType pathType = pathToWatchRecord.PathType;
-         bool maybeVimeo = pathType == PathType.Web && pathWatcher.CellContentClick(pathToWatchRecord.PathType, pDiraw);
-         return maybeVimeo;
+         return pathType == PathType.Web && pathWatcher.CellContentClick(pathToWatchRecord.PathType, pDiraw);
       }
       public string SelectedPath()
       {

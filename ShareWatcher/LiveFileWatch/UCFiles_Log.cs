@@ -23,7 +23,7 @@ namespace ShareWatcher.LiveFileWatch
         private PathWatcher _pathWatcher;
         private LiveFile_Application _globalMode;
         private bool _PlugInClosed = false;
-        private LiveFileWatchLog _Worker;
+        private LiveFileWatchLog _log;
         private int Note_TimeTakenForAudit;
         public static event MethodInvoker ExternalAppLogRequest;
 
@@ -44,18 +44,18 @@ namespace ShareWatcher.LiveFileWatch
             LiveFileService.ShowComputerNameRequested += ShowPCName_Base;
             LiveFileService.ShowFolderRequested += ShowPath_Base;
             EventLogWatcher.AuditInfoCollected += PathWatcher_AuditInfoCollected;
-            // The worker buffers log rows for this watcher type. Its WorkToDo event clears the
+            // The log keeps the rows for this watcher type. Its FileArchived event clears the
             // grid.
-            _Worker = new LiveFileWatchLog(pathWatcher.PathWatcherForLiveType, 1000000, 180);
-            _Worker.FileArchived += _Worker_WorkToDo;
-            _Worker.Load(true);
-            // Runs last, so the mode is applied only after every handler and the worker are in
+            _log = new LiveFileWatchLog(pathWatcher.PathWatcherForLiveType, 1000000, 180);
+            _log.FileArchived += OnLogFileArchived;
+            _log.Load(true);
+            // Runs last, so the mode is applied only after every handler and the log are in
             // place.
             HandleModeChange(liveFile_Application, Mode);
         }
 
         /// <summary>
-        /// Handlers are detached before the worker is disposed, so a late WorkToDo or FileFound
+        /// Handlers are detached before the log is disposed, so a late FileArchived or FileFound
         /// cannot reach a disposed grid.
         /// </summary>
         protected override void Dispose(bool disposing)
@@ -64,7 +64,7 @@ namespace ShareWatcher.LiveFileWatch
             {
                 components.Dispose();
             }
-            _Worker.FileArchived -= _Worker_WorkToDo;
+            _log.FileArchived -= OnLogFileArchived;
             // When the plug-in has closed, Settings_PlugInClosedRequest has already detached
             // FileFound, so it is skipped here.
             if (!_PlugInClosed)
@@ -75,7 +75,7 @@ namespace ShareWatcher.LiveFileWatch
             LiveFileService.ShowUserNameRequested -= ShowUsername_Base;
             LiveFileService.ShowComputerNameRequested -= ShowPCName_Base;
             LiveFileService.ShowFolderRequested -= ShowPath_Base;
-            _Worker.Dispose();
+            _log.Dispose();
             base.Dispose(disposing);
         }
 
@@ -354,10 +354,10 @@ namespace ShareWatcher.LiveFileWatch
         }
 
         /// <summary>
-        /// Each time the worker signals work, the grid and the displayed count are cleared after a
+        /// Each time the log is archived, the grid and the displayed count are cleared after a
         /// 10 ms pause.
         /// </summary>
-        private void _Worker_WorkToDo()
+        private void OnLogFileArchived()
         {
             System.Threading.Thread.Sleep(10);
             ClearDisplayLog();
@@ -368,7 +368,7 @@ namespace ShareWatcher.LiveFileWatch
             // The row is shown first and then handed to the buffer. The trailing flags are passed
             // as they stand.
             PrintGridLine(LogRow);
-            _Worker.AddRow(LogRow, true, false);
+            _log.AddRow(LogRow, true, false);
         }
 
         private delegate void AddLogRowDelegate(LiveFileWatchLogRow LogRow);
@@ -421,7 +421,7 @@ namespace ShareWatcher.LiveFileWatch
         }
 
         /// <summary>
-        /// May be called from the worker thread, so it first marshals to the UI thread. The
+        /// May be called from another thread, so it first marshals to the UI thread. The
         /// displayed count for this watcher type is reset to 0 to match the empty grid.
         /// </summary>
         private void ClearDisplayLog()
