@@ -154,14 +154,14 @@ namespace ShareWatcher.NewFiles
         #endregion
 
         #region UI methods
-        private delegate void fn(NewFilesLogRow Item);
+        private delegate void AddRowDelegate(NewFilesLogRow Item);
         private void AddToUCFromNewFile(NewFilesLogRow Item)
         {
             if (PB.InvokeRequired)
             {
                 // The event can be raised off the UI thread; Invoke blocks until the row is added
                 // on the UI thread.
-                PB.Invoke(new fn(AddToUCFromNewFile), Item);
+                PB.Invoke(new AddRowDelegate(AddToUCFromNewFile), Item);
                 return;
             }
 
@@ -177,14 +177,14 @@ namespace ShareWatcher.NewFiles
             ClearLogUC();
         }
 
-        private delegate void fo();
+        private delegate void ClearLogDelegate();
         private void ClearLogUC()
         {
             if (PB.InvokeRequired)
             {
                 // Clearing can be triggered by the log's FileArchived event, which may arrive off
                 // the UI thread.
-                PB.Invoke(new fo(ClearLogUC));
+                PB.Invoke(new ClearLogDelegate(ClearLogUC));
                 return;
             }
             PB.Rows.Clear();
@@ -203,14 +203,14 @@ namespace ShareWatcher.NewFiles
             Enable(false);
         }
 
-        private delegate void fp(bool allow);
+        private delegate void EnableDelegate(bool allow);
         private void Enable(bool Allow)
         {
             // Logging start and complete events may arrive on another thread, so the toolbar is
             // switched on the UI thread.
             if (panel1.InvokeRequired)
             {
-                panel1.Invoke(new fp(Enable), Allow);
+                panel1.Invoke(new EnableDelegate(Enable), Allow);
                 return;
             }
 
