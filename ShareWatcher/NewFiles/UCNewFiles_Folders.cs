@@ -147,7 +147,7 @@ namespace ShareWatcher.NewFiles
 
         #region Action events
 
-        private void action_FolderToWatch_Delete_Execute(object a, EventArgs ak) //object sender, EventArgs e)
+        private void action_FolderToWatch_Delete_Execute(object sender, EventArgs e)
         {
             if (ucFoldersGrid.grid.SelectedRows.Count == 0)
                 return;
@@ -173,7 +173,7 @@ namespace ShareWatcher.NewFiles
             }
         }
 
-        private void action_SearchCancel_Execute(object a, EventArgs ak) //object sender, EventArgs e)
+        private void action_SearchCancel_Execute(object sender, EventArgs e)
         {
             Action_SearchCancel();
         }
@@ -206,7 +206,7 @@ namespace ShareWatcher.NewFiles
             }
         }
         
-        private void action_FolderToWatch_Edit_Execute(object a, EventArgs ak) //object sender, EventArgs e)
+        private void action_FolderToWatch_Edit_Execute(object sender, EventArgs e)
         {
             //how did we get here with no rows in the grid?
             if (ucFoldersGrid.grid.SelectedRows.Count == 0)
@@ -244,7 +244,7 @@ namespace ShareWatcher.NewFiles
             MySharesCheckUnPause();
         }
 
-        private void action_FolderToWatch_PathSearch_Execute(object a, EventArgs ak) //object sender, EventArgs e)
+        private void action_FolderToWatch_PathSearch_Execute(object sender, EventArgs e)
         {
             PathSearch_StartRegularTimer();
         }
@@ -301,7 +301,7 @@ namespace ShareWatcher.NewFiles
         /// This handler is wired to timer_ShowPath5Minutes (300000 ms). It turns that timer off, so
         /// it verifies paths at most once per enable.
         /// </summary>
-        private void timer_PathCheckOnShareStart_Tick(object a, EventArgs ak) //object sender, EventArgs e)
+        private void timer_ShowPath5Minutes_Tick(object sender, EventArgs e)
         {
             timer_ShowPath5Minutes.Enabled = false;
             VerifyPathsOnly();
@@ -336,7 +336,7 @@ namespace ShareWatcher.NewFiles
                 timer_PathSearch.Enabled = true;
         }
 
-        private void timer_PathSearch_Tick(object a, EventArgs ak) //object sender, EventArgs e)
+        private void timer_PathSearch_Tick(object sender, EventArgs e)
         {
             // The timer is stopped here and turned back on by MySharesCheckUnPause when the check
             // ends, so the next interval is counted from the end of this check, not from its
@@ -388,7 +388,7 @@ namespace ShareWatcher.NewFiles
         /// <summary>
         /// This handler verifies paths once, 5 seconds after Prep enables the timer.
         /// </summary>
-        private void timer_PathCheckOnShareStart_Tick_After5Seconds(object a, EventArgs ak) //object sender, EventArgs e)
+        private void timer_PathCheckOnShareStart_Tick(object sender, EventArgs e)
         {
             timer_PathCheckOnShareStart.Enabled = false;
             VerifyPathsOnly();
@@ -438,10 +438,10 @@ namespace ShareWatcher.NewFiles
             bgWorker.RunWorkerAsync(threadObject);
         }
 
-        private void bgWorker_DoWork(object a, DoWorkEventArgs ak) //object sender, DoWorkEventArgs e)
+        private void bgWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            ePathCheckType type = ((PathCheckThreadObject)ak.Argument).PathCheckType;
-            PathWatcher pathWatcher = ((PathCheckThreadObject)ak.Argument).PathWatcher;
+            ePathCheckType type = ((PathCheckThreadObject)e.Argument).PathCheckType;
+            PathWatcher pathWatcher = ((PathCheckThreadObject)e.Argument).PathWatcher;
 
             int progressCount = 1;//start at one for the progress screen
 
@@ -479,14 +479,14 @@ namespace ShareWatcher.NewFiles
 
                 // This is copied into RunWorkerCompletedEventArgs.Cancelled, which is passed on to
                 // Announce_NewFileSearchComplete.
-                ak.Cancel = bgWorker.CancellationPending;
+                e.Cancel = bgWorker.CancellationPending;
             }
             catch (Exception ex)
             {
                 Messages.Error(Strings.ProblemWhileCheckingPaths, ex.Message);
 
                 // A failure is reported to listeners as a cancelled check, not a completed one.
-                ak.Cancel = true;
+                e.Cancel = true;
             }
         }
 
@@ -495,17 +495,17 @@ namespace ShareWatcher.NewFiles
         /// the only place that restores the actions and timers that StartPathCheckThread turned
         /// off.
         /// </summary>
-        private void bgWorker_RunWorkerCompleted(object a, RunWorkerCompletedEventArgs ak) //object sender, RunWorkerCompletedEventArgs e)
+        private void bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             bgWorker_Exit();
 
             AppAction.Request_PathSearchCancel(pause: false);
-            AppAction.Announce_NewFileSearchComplete(ak.Cancelled);
+            AppAction.Announce_NewFileSearchComplete(e.Cancelled);
         }
 
-        private void bgWorker_ProgressChanged(object a, ProgressChangedEventArgs ak) //object sender, ProgressChangedEventArgs e)
+        private void bgWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            AppAction.UpdateNewFileSearchProgressbar(ak.ProgressPercentage);
+            AppAction.UpdateNewFileSearchProgressbar(e.ProgressPercentage);
         }
 
         private void Set_SearchingCancel_MenuItems(bool disabled)
@@ -546,7 +546,7 @@ namespace ShareWatcher.NewFiles
         /// The timer is stopped while the handler runs so ticks do not pile up. With a 10 ms
         /// interval, at most one queued folder name is shown per tick.
         /// </summary>
-        private void timer_StatusStrip_ShowFolder_Tick(object a, EventArgs ak) //object sender, EventArgs e)
+        private void timer_StatusStrip_ShowFolder_Tick(object sender, EventArgs e)
         {
             timer_StatusStrip_ShowFolder.Enabled = false;
 
@@ -570,17 +570,17 @@ namespace ShareWatcher.NewFiles
         /// <summary>
         /// A check cannot start while the context menu is open. Closing it resumes checks.
         /// </summary>
-        private void contextMenuStrip1_Opened(object a, EventArgs ak) //object sender, EventArgs e)
+        private void contextMenuStrip1_Opened(object sender, EventArgs e)
         {
             MySharesCheckPause();
         }
 
-        private void contextMenuStrip1_Closed(object a, ToolStripDropDownClosedEventArgs ak) //object sender, ToolStripDropDownClosedEventArgs e)
+        private void contextMenuStrip1_Closed(object sender, ToolStripDropDownClosedEventArgs e)
         {
             MySharesCheckUnPause();
         }
 
-        private void action_HelpW_Execute(object a, EventArgs ak) //object sender, EventArgs e)
+        private void action_HelpW_Execute(object sender, EventArgs e)
         {
             var result = new ShareWatcherHelp(this, HelpSection.addFolderToWatch);
         }
@@ -821,12 +821,12 @@ namespace ShareWatcher.NewFiles
             // timer_ShowPath5Minutes
             // 
             timer_ShowPath5Minutes.Interval = 300000;
-            timer_ShowPath5Minutes.Tick += new EventHandler(timer_PathCheckOnShareStart_Tick);
+            timer_ShowPath5Minutes.Tick += new EventHandler(timer_ShowPath5Minutes_Tick);
             // 
             // timer_PathCheckOnShareStart
             // 
             timer_PathCheckOnShareStart.Interval = 5000;
-            timer_PathCheckOnShareStart.Tick += new EventHandler(timer_PathCheckOnShareStart_Tick_After5Seconds);
+            timer_PathCheckOnShareStart.Tick += new EventHandler(timer_PathCheckOnShareStart_Tick);
             // 
             // panelMain
             // 
