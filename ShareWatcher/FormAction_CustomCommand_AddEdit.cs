@@ -27,7 +27,7 @@ namespace ShareWatcher
         private TextBox txtCommandString;
         private Label lblExecuteCommand;
         private LinkLabel linkSetFriendlyName;
-        private NumericUpDown counBeforeExecute;
+        private NumericUpDown countBeforeExecute;
         private TextBox txtDescription;
         private Label lblDescription;
         private TextBox txtName;
@@ -109,15 +109,15 @@ namespace ShareWatcher
             SetControlToHaveError(txtCommandString, lblExecuteCommand);
         }
 
-        private void counBeforeExecute_Validating(object sender, CancelEventArgs e)
+        private void countBeforeExecute_Validating(object sender, CancelEventArgs e)
         {
             // An empty text counts as missing even though Value still holds a number; a value of
             // zero or less gets its own message.
-            if (string.IsNullOrWhiteSpace(counBeforeExecute.Text))
+            if (string.IsNullOrWhiteSpace(countBeforeExecute.Text))
             {
                 errCommand.SetError(lblCountBeforeExecute, a.gw(9356));
             }
-            else if (counBeforeExecute.Value <= 0)
+            else if (countBeforeExecute.Value <= 0)
             {
                 errCommand.SetError(lblCountBeforeExecute, a.gw(9372));
             }
@@ -162,7 +162,7 @@ namespace ShareWatcher
             txtParameters.Text = swActionCustomCommand.Parameters;
             chkRunAsAdmin.Checked = swActionCustomCommand.RunAsAdmin;
             txtName.Text = swActionCustomCommand.Name;
-            counBeforeExecute.Value = swActionCustomCommand.CountBeforeExecute;
+            countBeforeExecute.Value = swActionCustomCommand.CountBeforeExecute;
             // A saved action may already have batch output on while the license is not pro; the
             // upsell is shown and the dialog falls back to the hidden-run option, so a later save
             // stores UseBatchOutput as false.
@@ -195,7 +195,7 @@ namespace ShareWatcher
                 // current count text.
                 swActionCustomCommand.Name = (txtName.Text == string.Empty) ? GetSetNameString() : txtName.Text;
                 swActionCustomCommand.Description = txtDescription.Text;
-                swActionCustomCommand.CountBeforeExecute = counBeforeExecute.Value;
+                swActionCustomCommand.CountBeforeExecute = countBeforeExecute.Value;
                 swActionCustomCommand.UseBatchOutput = optExecuteBatchFile.Checked;
                 swActionCustomCommand.Enabled = chkEnableForUse.Checked;
                 // Test and OK share this path; the flag tells the action whether this run is a
@@ -228,7 +228,7 @@ namespace ShareWatcher
                 }
                 else
                 {
-                    str.AppendLine(a.gw(8970) + counBeforeExecute.Text + a.gw(8962));
+                    str.AppendLine(a.gw(8970) + countBeforeExecute.Text + a.gw(8962));
                 }
                 str.AppendLine(a.gw(8982) + chkRunAsAdmin.Checked + a.gw(9002));
                 // The description box is read-only and is rebuilt from the controls, so anything
@@ -247,7 +247,7 @@ namespace ShareWatcher
             {
                 return a.gw(9038);
             }
-            return a.gw(9059) + counBeforeExecute.Text + a.gw(9097);
+            return a.gw(9059) + countBeforeExecute.Text + a.gw(9097);
         }
 
         private void LinkSetFriendlyName_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -304,7 +304,7 @@ namespace ShareWatcher
             txtParameters.Text = txtParameters.Text + a.gw(9639);
         }
 
-        private void counBeforeExecute_Validated(object sender, EventArgs e)
+        private void countBeforeExecute_Validated(object sender, EventArgs e)
         {
             GenerateActionTextFromVars();
         }
@@ -356,7 +356,7 @@ namespace ShareWatcher
             txtCommandString = new TextBox();
             lblExecuteCommand = new Label();
             linkSetFriendlyName = new LinkLabel();
-            counBeforeExecute = new NumericUpDown();
+            countBeforeExecute = new NumericUpDown();
             txtDescription = new TextBox();
             lblDescription = new Label();
             txtName = new TextBox();
@@ -376,7 +376,7 @@ namespace ShareWatcher
             panelHelpSpacer = new Panel();
             panelButtons.SuspendLayout();
             ((ISupportInitialize)errCommand).BeginInit();
-            ((ISupportInitialize)counBeforeExecute).BeginInit();
+            ((ISupportInitialize)countBeforeExecute).BeginInit();
             ((ISupportInitialize)pictureBox2).BeginInit();
             SuspendLayout();
             // 
@@ -471,15 +471,15 @@ namespace ShareWatcher
             linkSetFriendlyName.TextAlign = ContentAlignment.TopRight;
             linkSetFriendlyName.LinkClicked += new LinkLabelLinkClickedEventHandler(LinkSetFriendlyName_LinkClicked);
             // 
-            // counBeforeExecute
+            // countBeforeExecute
             // 
-            counBeforeExecute.Location = new Point(110, 93);
-            counBeforeExecute.Name = a.gw(8734);
-            counBeforeExecute.Size = new Size(55, 20);
-            counBeforeExecute.TabIndex = 7;
-            counBeforeExecute.Value = new decimal(new int[] { 1, 0, 0, 0 });
-            counBeforeExecute.Validating += new CancelEventHandler(counBeforeExecute_Validating);
-            counBeforeExecute.Validated += new EventHandler(counBeforeExecute_Validated);
+            countBeforeExecute.Location = new Point(110, 93);
+            countBeforeExecute.Name = a.gw(8734);
+            countBeforeExecute.Size = new Size(55, 20);
+            countBeforeExecute.TabIndex = 7;
+            countBeforeExecute.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            countBeforeExecute.Validating += new CancelEventHandler(countBeforeExecute_Validating);
+            countBeforeExecute.Validated += new EventHandler(countBeforeExecute_Validated);
             // 
             // txtDescription
             // 
@@ -661,7 +661,7 @@ namespace ShareWatcher
             Controls.Add(txtCommandString);
             Controls.Add(lblExecuteCommand);
             Controls.Add(linkSetFriendlyName);
-            Controls.Add(counBeforeExecute);
+            Controls.Add(countBeforeExecute);
             Controls.Add(txtDescription);
             Controls.Add(lblDescription);
             Controls.Add(txtName);
@@ -676,7 +676,7 @@ namespace ShareWatcher
             Controls.SetChildIndex(txtName, 0);
             Controls.SetChildIndex(lblDescription, 0);
             Controls.SetChildIndex(txtDescription, 0);
-            Controls.SetChildIndex(counBeforeExecute, 0);
+            Controls.SetChildIndex(countBeforeExecute, 0);
             Controls.SetChildIndex(linkSetFriendlyName, 0);
             Controls.SetChildIndex(lblExecuteCommand, 0);
             Controls.SetChildIndex(txtCommandString, 0);
@@ -692,7 +692,7 @@ namespace ShareWatcher
             Controls.SetChildIndex(optExecuteBatchFileHidden, 0);
             panelButtons.ResumeLayout(false);
             ((ISupportInitialize)errCommand).EndInit();
-            ((ISupportInitialize)counBeforeExecute).EndInit();
+            ((ISupportInitialize)countBeforeExecute).EndInit();
             ((ISupportInitialize)pictureBox2).EndInit();
             ResumeLayout(false);
             PerformLayout();

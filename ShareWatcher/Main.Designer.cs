@@ -25,7 +25,7 @@ namespace ShareWatcher
         // text for balloon tip
         private const string NEWFILE = "New File: ";
         private const string DELFILE = "File Deleted: ";
-        private const string MYSHARSEACCESSED = "Accessed: ";
+        private const string MYSHARESACCESSED = "Accessed: ";
         private const string FOLDERONLINE = "Folder Online: ";
 
         #endregion
@@ -320,7 +320,7 @@ namespace ShareWatcher
 
             _ucAbout = new UCAbout();
 
-            DoDahsboard();
+            DoDashboard();
 
             bStartingUp = false;
             timerCheckForUpdates.Enabled = true;
@@ -328,7 +328,7 @@ namespace ShareWatcher
 
         private void Menu_Dashboard_Request()
         {
-            DoDahsboard();
+            DoDashboard();
         }
 
         private void UpdateProgress(string msg)
@@ -389,15 +389,15 @@ namespace ShareWatcher
 
         private void complexButtonDashboard_Click(object sender, EventArgs e)
         {
-            if (CheckForAppForegound())
+            if (CheckForAppForeground())
             {
-                DoDahsboard();
+                DoDashboard();
             }
         }
 
         private void complexButtonMySharesLive_Click(object sender, EventArgs e)
         {
-            if (CheckForAppForegound())
+            if (CheckForAppForeground())
             {
                 AppAction.Menu_MySharesLive_Request();
             }
@@ -405,7 +405,7 @@ namespace ShareWatcher
 
         private void complexButtonMySharesLog_Click(object sender, EventArgs e)
         {
-            if (CheckForAppForegound())
+            if (CheckForAppForeground())
             {
                 AppAction.Menu_MySharesLog_Request();
             }
@@ -413,7 +413,7 @@ namespace ShareWatcher
 
         private void complexButtonNewFiles_Click(object sender, EventArgs e)
         {
-            if (CheckForAppForegound())
+            if (CheckForAppForeground())
             {
                 AppAction.Menu_NewFiles_Request();
             }
@@ -433,7 +433,7 @@ namespace ShareWatcher
 
         private void complexButtonNewFilesLive_Click(object sender, EventArgs e)
         {
-            if (CheckForAppForegound())
+            if (CheckForAppForeground())
             {
                 AppAction.Menu_NewFilesLive_Request();
             }
@@ -457,7 +457,7 @@ namespace ShareWatcher
 
         private void complexButtonDelFilesLive_Click(object sender, EventArgs e)
         {
-            if (CheckForAppForegound())
+            if (CheckForAppForeground())
             {
                 AppAction.Menu_DelFiles_Request();
             }
@@ -480,7 +480,7 @@ namespace ShareWatcher
 
         private void complexButtonSettings_Click(object sender, EventArgs e)
         {
-            if (CheckForAppForegound())
+            if (CheckForAppForeground())
             {
                 DoSettings();
             }
@@ -515,7 +515,7 @@ namespace ShareWatcher
 
         private void complexButtonAbout_Click(object sender, EventArgs e)
         {
-            if (CheckForAppForegound())
+            if (CheckForAppForeground())
             {
                 DoAbout();
             }
@@ -534,7 +534,7 @@ namespace ShareWatcher
 
         private void complexButtonCloseApplication_Click(object sender, EventArgs e)
         {
-            if (CheckForAppForegound())
+            if (CheckForAppForeground())
             {
                 DoCloseApplication();
             }
@@ -574,7 +574,7 @@ namespace ShareWatcher
             AppAction.Menu_NewFiles_Request();
         }
 
-        private bool DoDahsboard()
+        private bool DoDashboard()
         {
             UpdateMenuSelections();
             pnlDashboard.BackgroundImage = Properties.Resources.e;
@@ -673,7 +673,7 @@ namespace ShareWatcher
             return false;
         }
 
-        private bool CheckForAppForegound()
+        private bool CheckForAppForeground()
         {
             CheckBringMainToForeground();
 
@@ -689,7 +689,7 @@ namespace ShareWatcher
             if (!bStartingUp && this.WindowState == FormWindowState.Minimized)
             {
                 CheckForNeedToSaveFormChanges();
-                DoDahsboard();
+                DoDashboard();
             }
 
             if (this.WindowState == FormWindowState.Minimized && Properties.Settings.Default.MinimiseToTray)
@@ -796,7 +796,7 @@ namespace ShareWatcher
             // show popup when minimsed and selected
             if (this.WindowState == FormWindowState.Minimized && Properties.Settings.Default.ShowFilesAccessedNotification)
             {
-                qMessages.Enqueue(MYSHARSEACCESSED + share.Username + " accessed: " + share.Filename + Environment.NewLine);
+                qMessages.Enqueue(MYSHARESACCESSED + share.Username + " accessed: " + share.Filename + Environment.NewLine);
             }
         }
 
