@@ -87,7 +87,7 @@ namespace ShareWatcher
                     
                     // The type must be selected before the rule radio is set. SetMode, which this
                     // triggers, clears the plain-text choice for files and folders.
-                    cbTypes.SelectedIndex = (int)Cast(RowToEdit.IgnoreType);
+                    cbTypes.SelectedIndex = Cast(RowToEdit.IgnoreType);
                     switch (RowToEdit.FileToIgnoreRule) 
                     {
                         case FileToIgnoreRule.ExactLocation:
@@ -127,7 +127,7 @@ namespace ShareWatcher
                       //Form is for adding a file
                     RowToEdit.IgnoreType = IgnoreType.File;
                     cbTypes.Enabled = false;
-                    cbTypes.SelectedIndex = (int)Cast(RowToEdit.IgnoreType);
+                    cbTypes.SelectedIndex = Cast(RowToEdit.IgnoreType);
                     tbFileOrFolder.Text = RowToEdit.OriginalFileOrFolder;
                     FilePath = RowToEdit.FileOrFolder;
                     break;
@@ -137,7 +137,7 @@ namespace ShareWatcher
                     //Form is for adding a folder
                     RowToEdit.IgnoreType = IgnoreType.Folder;
                     cbTypes.Enabled = false;
-                    cbTypes.SelectedIndex = (int)Cast(RowToEdit.IgnoreType);
+                    cbTypes.SelectedIndex = Cast(RowToEdit.IgnoreType);
                     tbFileOrFolder.Text = RowToEdit.OriginalFileOrFolder;
                     FilePath = RowToEdit.FileOrFolder;
                     break;
@@ -147,7 +147,7 @@ namespace ShareWatcher
                     //Form is for adding a pattern
                     RowToEdit.IgnoreType = IgnoreType.Pattern;
                     cbTypes.Enabled = false;
-                    cbTypes.SelectedIndex = (int)Cast(RowToEdit.IgnoreType);
+                    cbTypes.SelectedIndex = Cast(RowToEdit.IgnoreType);
                     tbFileOrFolder.Visible = false;
                     FilePath = string.Empty;
                     break;

@@ -206,7 +206,7 @@ namespace ShareWatcher
                     {
                         if (item.Username == List[j].Username && item.Filename == List[j].Filename)
                         {
-                            DateTime dtOld = (DateTime)item.PK;
+                            DateTime dtOld = item.PK;
                             TimeSpan timeSince = now - dtOld;
                             if (Properties.Settings.Default.UseRenotifyMySharesDelay &&
                             (timeSince.TotalMinutes <= Properties.Settings.Default.RenotifyMySharesDelay))

@@ -144,12 +144,12 @@ namespace ShareWatcher
             MySharesLogRow oRow = new MySharesLogRow();
             // Cells are looked up by the column Name, not the field name. Column1 is named
             // "ColumnAccessedDate". An empty cell Value would throw here.
-            oRow.Username = grid.Rows[rowindex].Cells[Column2.Name.ToString()].Value.ToString();
-            oRow.Filename = grid.Rows[rowindex].Cells[Column3.Name.ToString()].Value.ToString();
+            oRow.Username = grid.Rows[rowindex].Cells[Column2.Name].Value.ToString();
+            oRow.Filename = grid.Rows[rowindex].Cells[Column3.Name].Value.ToString();
             // This parses the text WriteToGrid wrote with row.PK.ToString(), in the current
             // culture. Sub-second precision from the original value does not survive the round
             // trip.
-            oRow.PK = Convert.ToDateTime(grid.Rows[rowindex].Cells[Column1.Name.ToString()].Value);
+            oRow.PK = Convert.ToDateTime(grid.Rows[rowindex].Cells[Column1.Name].Value);
             return oRow;
         }
 
@@ -158,9 +158,9 @@ namespace ShareWatcher
         {
             // Writes back to the focused row. The cell order here does not matter because every
             // lookup is by name.
-            grid.Rows[grid.FocusedIndex()].Cells[Column3.Name.ToString()].Value = F.Filename;
-            grid.Rows[grid.FocusedIndex()].Cells[Column2.Name.ToString()].Value = F.Username;
-            grid.Rows[grid.FocusedIndex()].Cells[Column1.Name.ToString()].Value = F.PK;
+            grid.Rows[grid.FocusedIndex()].Cells[Column3.Name].Value = F.Filename;
+            grid.Rows[grid.FocusedIndex()].Cells[Column2.Name].Value = F.Username;
+            grid.Rows[grid.FocusedIndex()].Cells[Column1.Name].Value = F.PK;
         }
 
         /// <summary>

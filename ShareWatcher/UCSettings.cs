@@ -673,7 +673,7 @@ namespace ShareWatcher
         /// </summary>
         private bool ValMask_All(MaskedTextBox ctrl)
         {
-            if (ctrl.Text.ToString().Trim() == "")
+            if (ctrl.Text.Trim() == "")
             {
                 qErrorP_Proxy.SetError(ctrl, _ShareWatcherRes.Strings1.Error_NoNumber); //not validating, so need to set error provider explicitly!
                 return false;

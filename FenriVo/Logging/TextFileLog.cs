@@ -165,7 +165,7 @@ namespace FenriVo.Logging
             {
                 // Throws NullReferenceException, caught and shown below, if the log was never
                 // opened.
-                this.swLog.WriteLine("" + logentry + "");
+                this.swLog.WriteLine(logentry);
             }
             catch (Exception ex)
             {

@@ -199,7 +199,7 @@ namespace ShareWatcher.LiveFileWatch
 
     public void aiAddFolderToWatch_Execute(object sender, EventArgs e)
     {
-      using (FormFolderToMonitor_AddEdit sAddEdit = new FormFolderToMonitor_AddEdit(this.liveFile_Application, FormOpenType.Add, this.pathWatcher, (PathToWatchRecord_LiveFileWatch) null))
+      using (FormFolderToMonitor_AddEdit sAddEdit = new FormFolderToMonitor_AddEdit(this.liveFile_Application, FormOpenType.Add, this.pathWatcher, null))
       {
         if (sAddEdit.ShowDialog() != DialogResult.OK)
           return;
@@ -305,7 +305,7 @@ namespace ShareWatcher.LiveFileWatch
     {
       foreach (PathToWatchRecord_LiveFileWatch pathToWatchRecord in this.pathWatcher.DataFile.DataTable.Rows)
       {
-        if (this.pathWatcher.DirectoryExists((PathToWatchRecord) pathToWatchRecord) && pathToWatchRecord.Enabled)
+        if (this.pathWatcher.DirectoryExists(pathToWatchRecord) && pathToWatchRecord.Enabled)
         {
           // Waits until the worker is free, because RunWorkerAsync throws if it is already busy.
           while (this.backgroundWorkerCheckPath.IsBusy)
@@ -340,7 +340,7 @@ namespace ShareWatcher.LiveFileWatch
       // current run finishes.
       if (this.backgroundWorkerCheckPath.IsBusy)
         return;
-      this.backgroundWorkerCheckPath.RunWorkerAsync((object) path);
+      this.backgroundWorkerCheckPath.RunWorkerAsync(path);
     }
 
     /// <summary>
@@ -517,82 +517,82 @@ namespace ShareWatcher.LiveFileWatch
       this.aiManageIgnoreList.Execute += new EventHandler(this.actionCheckFolder_Execute);
       this.actionCheckFolder.Text = LocaleDB.Get(40419);
       this.actionCheckFolder.Execute += new EventHandler(this.actionCheckFolder_Execute2);
-      this.actionListProviderBasic1.SetAction((Component) this.toolStripButton1, this.aiAddFolderToWatch);
+      this.actionListProviderBasic1.SetAction(this.toolStripButton1, this.aiAddFolderToWatch);
       this.toolStripButton1.DisplayStyle = ToolStripItemDisplayStyle.Text;
       this.toolStripButton1.ImageTransparentColor = Color.Magenta;
       this.toolStripButton1.Name = "toolStripButton1";
       this.toolStripButton1.Size = new Size(33, 19);
       this.toolStripButton1.Text = LocaleDB.Get(38240);
-      this.actionListProviderBasic1.SetAction((Component) this.toolStripButton3, this.aiEditFolderToWatch);
+      this.actionListProviderBasic1.SetAction(this.toolStripButton3, this.aiEditFolderToWatch);
       this.toolStripButton3.DisplayStyle = ToolStripItemDisplayStyle.Text;
       this.toolStripButton3.ImageTransparentColor = Color.Magenta;
       this.toolStripButton3.Name = "toolStripButton3";
       this.toolStripButton3.Size = new Size(31, 19);
       this.toolStripButton3.Text = LocaleDB.Get(39584);
-      this.actionListProviderBasic1.SetAction((Component) this.toolStripButton4, this.aiLoadFoldersToWatch);
+      this.actionListProviderBasic1.SetAction(this.toolStripButton4, this.aiLoadFoldersToWatch);
       this.toolStripButton4.DisplayStyle = ToolStripItemDisplayStyle.Text;
       this.toolStripButton4.ImageTransparentColor = Color.Magenta;
       this.toolStripButton4.Name = "toolStripButton4";
       this.toolStripButton4.Size = new Size(44, 19);
       this.toolStripButton4.Text = LocaleDB.Get(39514);
-      this.actionListProviderBasic1.SetAction((Component) this.toolStripButton9, this.aiDisplayHelp);
+      this.actionListProviderBasic1.SetAction(this.toolStripButton9, this.aiDisplayHelp);
       this.toolStripButton9.Alignment = ToolStripItemAlignment.Right;
       this.toolStripButton9.DisplayStyle = ToolStripItemDisplayStyle.Text;
       this.toolStripButton9.ImageTransparentColor = Color.Magenta;
       this.toolStripButton9.Name = "toolStripButton9";
       this.toolStripButton9.Size = new Size(36, 19);
       this.toolStripButton9.Text = LocaleDB.Get(40463);
-      this.actionListProviderBasic1.SetAction((Component) this.toolStripSeparator1, (Action) null);
+      this.actionListProviderBasic1.SetAction(this.toolStripSeparator1, null);
       this.toolStripSeparator1.Alignment = ToolStripItemAlignment.Right;
       this.toolStripSeparator1.Name = "toolStripSeparator1";
       this.toolStripSeparator1.Size = new Size(6, 22);
-      this.actionListProviderBasic1.SetAction((Component) this.toolStripSeparator2, (Action) null);
+      this.actionListProviderBasic1.SetAction(this.toolStripSeparator2, null);
       this.toolStripSeparator2.Name = "toolStripSeparator2";
       this.toolStripSeparator2.Size = new Size(6, 22);
-      this.actionListProviderBasic1.SetAction((Component) this.toolStripButton2, this.aiRefreshFolderToWatch);
+      this.actionListProviderBasic1.SetAction(this.toolStripButton2, this.aiRefreshFolderToWatch);
       this.toolStripButton2.DisplayStyle = ToolStripItemDisplayStyle.Text;
       this.toolStripButton2.ImageTransparentColor = Color.Magenta;
       this.toolStripButton2.Name = "toolStripButton2";
       this.toolStripButton2.Size = new Size(73, 19);
       this.toolStripButton2.Text = LocaleDB.Get(40414);
-      this.actionListProviderBasic1.SetAction((Component) this.toolStripButton7, this.aiDeleteFolderToWatch);
+      this.actionListProviderBasic1.SetAction(this.toolStripButton7, this.aiDeleteFolderToWatch);
       this.toolStripButton7.Image = (Image) componentResourceManager.GetObject("toolStripButton7.Image");
       this.toolStripButton7.ImageTransparentColor = Color.Magenta;
       this.toolStripButton7.Name = "toolStripButton7";
       this.toolStripButton7.Size = new Size(82, 19);
       this.toolStripButton7.Text = LocaleDB.Get(40397);
-      this.actionListProviderBasic1.SetAction((Component) this.toolStripButton5, this.aiCopyFolderToWatch);
+      this.actionListProviderBasic1.SetAction(this.toolStripButton5, this.aiCopyFolderToWatch);
       this.toolStripButton5.DisplayStyle = ToolStripItemDisplayStyle.Text;
       this.toolStripButton5.ImageTransparentColor = Color.Magenta;
       this.toolStripButton5.Name = "toolStripButton5";
       this.toolStripButton5.Size = new Size(39, 19);
       this.toolStripButton5.Text = LocaleDB.Get(40403);
-      this.actionListProviderBasic1.SetAction((Component) this.deleteToolStripMenuItem, this.aiEditFolderToWatch);
+      this.actionListProviderBasic1.SetAction(this.deleteToolStripMenuItem, this.aiEditFolderToWatch);
       this.deleteToolStripMenuItem.ForeColor = Color.Gainsboro;
       this.deleteToolStripMenuItem.Name = "deleteToolStripMenuItem";
       this.deleteToolStripMenuItem.Size = new Size(149, 22);
       this.deleteToolStripMenuItem.Text = LocaleDB.Get(39584);
-      this.actionListProviderBasic1.SetAction((Component) this.addToolStripMenuItem, this.aiCopyFolderToWatch);
+      this.actionListProviderBasic1.SetAction(this.addToolStripMenuItem, this.aiCopyFolderToWatch);
       this.addToolStripMenuItem.ForeColor = Color.Gainsboro;
       this.addToolStripMenuItem.Name = "addToolStripMenuItem";
       this.addToolStripMenuItem.Size = new Size(149, 22);
       this.addToolStripMenuItem.Text = LocaleDB.Get(40403);
-      this.actionListProviderBasic1.SetAction((Component) this.editToolStripMenuItem, this.aiLoadFoldersToWatch);
+      this.actionListProviderBasic1.SetAction(this.editToolStripMenuItem, this.aiLoadFoldersToWatch);
       this.editToolStripMenuItem.ForeColor = Color.Gainsboro;
       this.editToolStripMenuItem.Name = "editToolStripMenuItem";
       this.editToolStripMenuItem.Size = new Size(149, 22);
       this.editToolStripMenuItem.Text = LocaleDB.Get(39514);
-      this.actionListProviderBasic1.SetAction((Component) this.toolStripMenuItem1, this.actionCheckFolder);
+      this.actionListProviderBasic1.SetAction(this.toolStripMenuItem1, this.actionCheckFolder);
       this.toolStripMenuItem1.ForeColor = Color.Gainsboro;
       this.toolStripMenuItem1.Name = "toolStripMenuItem1";
       this.toolStripMenuItem1.Size = new Size(149, 22);
       this.toolStripMenuItem1.Text = LocaleDB.Get(40419);
       this.toolStripMenuItem1.VisibleChanged += new EventHandler(this.menuItem_VisibleChanged);
-      this.actionListProviderBasic1.SetAction((Component) this.toolStripSeparator3, (Action) null);
+      this.actionListProviderBasic1.SetAction(this.toolStripSeparator3, null);
       this.toolStripSeparator3.ForeColor = Color.Gainsboro;
       this.toolStripSeparator3.Name = "toolStripSeparator3";
       this.toolStripSeparator3.Size = new Size(146, 6);
-      this.actionListProviderBasic1.SetAction((Component) this.toolStripIgnoreList, this.aiManageIgnoreList);
+      this.actionListProviderBasic1.SetAction(this.toolStripIgnoreList, this.aiManageIgnoreList);
       this.toolStripIgnoreList.DisplayStyle = ToolStripItemDisplayStyle.Text;
       this.toolStripIgnoreList.Image = (Image) componentResourceManager.GetObject("toolStripIgnoreList.Image");
       this.toolStripIgnoreList.ImageTransparentColor = Color.Magenta;

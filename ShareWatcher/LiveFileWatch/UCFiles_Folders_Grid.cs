@@ -112,7 +112,7 @@ namespace ShareWatcher.LiveFileWatch
          }
          else
          {
-            SetFolderStatusGridIcon(grid.SelectedRows[0].Cells[this.GetgridColStatus().Name], FolderStatus.Disabled);
+            SetFolderStatusGridIcon(grid.SelectedRows[0].Cells[gridColStatus.Name], FolderStatus.Disabled);
          }
       }
 
@@ -257,7 +257,7 @@ namespace ShareWatcher.LiveFileWatch
                return;
             }
 
-            string path = grid.Rows[e.RowIndex].Cells[this.GetgridColFolder().Name].Value.ToString();
+            string path = grid.Rows[e.RowIndex].Cells[gridColFolder.Name].Value.ToString();
 
             // If the link was not handled as a web path, the click re-checks the folder instead.
             if (!CellContentClick(path))

@@ -582,7 +582,7 @@ namespace ShareWatcher.NewFiles
 
         private void action_HelpW_Execute(object sender, EventArgs e)
         {
-            var result = new ShareWatcherHelp(this, HelpSection.addFolderToWatch);
+            new ShareWatcherHelp(this, HelpSection.addFolderToWatch);
         }
 
         private void action_PathSearch_Execute(object sender, EventArgs e)
