@@ -25,7 +25,7 @@ namespace ShareWatcher.Tests
             string program = Path.Combine(folder, "ShareWatcher.exe");
             File.Copy(typeof(Main).Assembly.Location, program);
             Directory.CreateDirectory(Path.Combine(folder, "ShareWatcher.launcherdata"));
-            using (FileStream fs = File.Create(Path.Combine(folder, "ShareWatcher.launcherdata", "launcher.xml")))
+            using (FileStream fs = File.Create(Path.Combine(folder, "ShareWatcher.launcherdata", UpdaterManager.LauncherXMLFileName)))
                 new XmlSerializer(typeof(LauncherXML)).Serialize(fs, new LauncherXML { ProductName = "ShareWatcher", FileNameToRun = "launcher.sh", UpdateURL = updateURL });
             File.WriteAllText(Path.Combine(folder, "launcher.sh"), "#!/bin/sh\ntouch \"$(dirname \"$0\")/launched\"\n");
             Process.Start("chmod", "+x \"" + Path.Combine(folder, "launcher.sh") + "\"").WaitForExit();

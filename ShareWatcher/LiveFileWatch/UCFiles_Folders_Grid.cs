@@ -247,7 +247,7 @@ namespace ShareWatcher.LiveFileWatch
             return;
          }
 
-         if (e.ColumnIndex == 0)
+         if (e.ColumnIndex == gridColFolder.Index)
          {
             string statusTip = grid.Rows[e.RowIndex].Cells[gridColStatus.Name].ToolTipText;
 

@@ -382,7 +382,7 @@ namespace ShareWatcher.LiveFileWatch
                 return;
 
             //For hyperlinks only
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == Path_Col.Index)
             {
                 // Both cells must hold a value, because ToString is called on each.
                 LiveFileService.ExploreFolder(LogGrid.Rows[e.RowIndex].Cells[PathToWatchDel_Col.Name].Value.ToString(), LogGrid.Rows[e.RowIndex].Cells[Path_Col.Name].Value.ToString());

@@ -126,7 +126,7 @@ namespace ShareWatcher.NewFiles
 
       // Column 0 is the folder link; Unknown and Error rows show an error instead of opening a
       // path that may not be reachable.
-      if(e.ColumnIndex == 0) //folder is a link, path only accessible when Path Found or Disabled
+      if(e.ColumnIndex == gridColFolder.Index) //folder is a link, path only accessible when Path Found or Disabled
       {
         if(grid.Rows[e.RowIndex].Cells[gridColStatus.Name].ToolTipText == FolderStatus_OK 
           || grid.Rows[e.RowIndex].Cells[gridColStatus.Name].ToolTipText == FolderStatus_Disabled)
