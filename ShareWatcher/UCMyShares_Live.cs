@@ -38,8 +38,8 @@ namespace ShareWatcher
         public Timer timerCheckSharesAccessed;
 
         private ActionListProviderBasic actionListProviderBasic1;
-        private Action action1;
-        private Action action2;
+        private Action actHelp;
+        private Action actManageSkipList;
 
 
         // #####################################################
@@ -155,7 +155,7 @@ namespace ShareWatcher
         {
             // The pin image shows whether the skip list is in use. It is refreshed on each
             // settings change.
-            tsHelp.Image = (IsEnabled) ?
+            tsManageSkipList.Image = (IsEnabled) ?
                 Resources.pin : ShareWatcher.Properties.Resources.pin_down;
         }
 
@@ -193,11 +193,11 @@ namespace ShareWatcher
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UCMyShares_Live));
             timerCheckSharesAccessed = new System.Windows.Forms.Timer(_components);
             actionListProviderBasic1 = new ActionListProviderBasic(_components);
-            action1 = new Action();
-            action2 = new Action();
-            btnViewSkipList = new System.Windows.Forms.ToolStripButton();
-            tslblOpenLiveSkipList = new System.Windows.Forms.ToolStripSeparator();
+            actHelp = new Action();
+            actManageSkipList = new Action();
             tsHelp = new System.Windows.Forms.ToolStripButton();
+            tslblOpenLiveSkipList = new System.Windows.Forms.ToolStripSeparator();
+            tsManageSkipList = new System.Windows.Forms.ToolStripButton();
             pnlContainer = new System.Windows.Forms.Panel();
             uCMyShares_Grid1 = new UCMyShares_Grid();
             this.topPanel = new System.Windows.Forms.Panel();
@@ -216,41 +216,41 @@ namespace ShareWatcher
             // actionListProviderBasic1
             // 
             actionListProviderBasic1.Actions.AddRange(new Dalvador.Controls.Action[] {
-            action1,
-            action2});
+            actHelp,
+            actManageSkipList});
             // 
-            // action1
+            // actHelp
             // 
-            action1.Text = "Help";
-            action1.Execute += new System.EventHandler(this.tsHelp_Click);
+            actHelp.Text = "Help";
+            actHelp.Execute += new System.EventHandler(this.tsHelp_Click);
             // 
-            // action2
+            // actManageSkipList
             // 
-            action2.Text = "Manage Skip List";
-            action2.Execute += new System.EventHandler(this.tsListMgmt_Click);
+            actManageSkipList.Text = "Manage Skip List";
+            actManageSkipList.Execute += new System.EventHandler(this.tsListMgmt_Click);
             // 
-            // btnViewSkipList
+            // tsHelp
             // 
-            this.actionListProviderBasic1.SetAction(this.btnViewSkipList, this.action1);
-            this.btnViewSkipList.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.btnViewSkipList.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.btnViewSkipList.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.btnViewSkipList.Name = "btnViewSkipList";
-            this.btnViewSkipList.Size = new System.Drawing.Size(36, 19);
-            this.btnViewSkipList.Text = "Help";
+            this.actionListProviderBasic1.SetAction(this.tsHelp, this.actHelp);
+            this.tsHelp.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.tsHelp.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsHelp.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsHelp.Name = "tsHelp";
+            this.tsHelp.Size = new System.Drawing.Size(36, 19);
+            this.tsHelp.Text = "Help";
             this.actionListProviderBasic1.SetAction(this.tslblOpenLiveSkipList, null);
             this.tslblOpenLiveSkipList.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.tslblOpenLiveSkipList.Name = "tslblOpenLiveSkipList";
             this.tslblOpenLiveSkipList.Size = new System.Drawing.Size(6, 22);
             // 
-            // tsHelp
+            // tsManageSkipList
             // 
-            this.actionListProviderBasic1.SetAction(this.tsHelp, this.action2);
-            this.tsHelp.Image = ((System.Drawing.Image)(resources.GetObject("tsHelp.Image")));
-            this.tsHelp.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.tsHelp.Name = "tsHelp";
-            this.tsHelp.Size = new System.Drawing.Size(82, 19);
-            this.tsHelp.Text = "Manage Skip List";
+            this.actionListProviderBasic1.SetAction(this.tsManageSkipList, this.actManageSkipList);
+            this.tsManageSkipList.Image = ((System.Drawing.Image)(resources.GetObject("tsManageSkipList.Image")));
+            this.tsManageSkipList.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsManageSkipList.Name = "tsManageSkipList";
+            this.tsManageSkipList.Size = new System.Drawing.Size(82, 19);
+            this.tsManageSkipList.Text = "Manage Skip List";
             // 
             // pnlContainer
             // 
@@ -287,9 +287,9 @@ namespace ShareWatcher
             this.tsToolstrip.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tsToolstrip.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.tsToolstrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.btnViewSkipList,
+            this.tsHelp,
             this.tslblOpenLiveSkipList,
-            this.tsHelp});
+            this.tsManageSkipList});
             this.tsToolstrip.Location = new System.Drawing.Point(0, 0);
             this.tsToolstrip.Name = "toolStrip1";
             this.tsToolstrip.Padding = new System.Windows.Forms.Padding(2, 2, 1, 2);
@@ -314,9 +314,9 @@ namespace ShareWatcher
             this.ResumeLayout(false);
 
         }
-        private System.Windows.Forms.ToolStripButton btnViewSkipList;
-        private System.Windows.Forms.ToolStripSeparator tslblOpenLiveSkipList;
         private System.Windows.Forms.ToolStripButton tsHelp;
+        private System.Windows.Forms.ToolStripSeparator tslblOpenLiveSkipList;
+        private System.Windows.Forms.ToolStripButton tsManageSkipList;
         private System.Windows.Forms.Panel pnlContainer;
         private System.Windows.Forms.ToolStrip tsToolstrip;
 
