@@ -26,18 +26,18 @@ namespace ShareWatcher
         ContextMenuStrip _MyContextMenu;
         private System.ComponentModel.IContainer _components;
         private ActionListProviderBasic _ActionListProviderBasic;
-        private Action _ActionDelete;
-        private Action _ActionAddFolder;
-        private Action _ActionAddFile;
+        private Action _ActionSkipFolder;
+        private Action _ActionManageList;
+        private Action _ActionSkipFile;
         private Action _ActionLookupInEverything;
         private ContextMenuStrip cxListMgmt;
         private ToolStripMenuItem tsListMgmt;
         private ContextMenuStrip cxTransferFile;
-        private ToolStripMenuItem tsDelete;
-        private ToolStripMenuItem tsAddFile;
-        private ToolStripMenuItem tsAddFolder;
-        private ToolStripSeparator toolStripSeparator1;
         private ToolStripMenuItem tsLookupInEverything;
+        private ToolStripMenuItem tsSkipFile;
+        private ToolStripMenuItem tsSkipFolder;
+        private ToolStripSeparator toolStripSeparator1;
+        private ToolStripMenuItem tsManageList;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column3;
@@ -187,12 +187,12 @@ namespace ShareWatcher
         #region buttonActions
 
         // Event handlers and control states for the public context menus
-        private void cxTransferFile_DelFile(object sender, EventArgs e)
+        private void cxTransferFile_SkipFile(object sender, EventArgs e)
         {
             AddToSkipList(IgnoreListAddEditMode.SkipFile);
         }
 
-        private void cxTransferFile_DelFolder(object sender, EventArgs e)
+        private void cxTransferFile_SkipFolder(object sender, EventArgs e)
         {
             AddToSkipList(IgnoreListAddEditMode.SkipFolder);
         }
@@ -251,12 +251,12 @@ namespace ShareWatcher
             // Manage List stays available.
             if (grid.Rows.Count == 0)
             {
-                _ActionDelete.Enabled = false;
-                _ActionAddFile.Enabled = false;
+                _ActionSkipFolder.Enabled = false;
+                _ActionSkipFile.Enabled = false;
                 return;
             }
-            _ActionDelete.Enabled = true;
-            _ActionAddFile.Enabled = true;
+            _ActionSkipFolder.Enabled = true;
+            _ActionSkipFile.Enabled = true;
         }
 
         /// <summary>
@@ -291,7 +291,7 @@ namespace ShareWatcher
 
         #endregion
 
-        private void cxTransferFile_AddFile(object sender, EventArgs e)
+        private void cxTransferFile_LookupInEverything(object sender, EventArgs e)
         {
             AddToSkipList(IgnoreListAddEditMode.Everything);
             // Is a little bit confusing, the actual "add" happens in the
@@ -322,17 +322,17 @@ namespace ShareWatcher
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle11 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle12 = new System.Windows.Forms.DataGridViewCellStyle();
             _ActionListProviderBasic = new ActionListProviderBasic(_components);
-            _ActionDelete = new Action();
-            _ActionAddFolder = new Action();
-            _ActionAddFile = new Action();
+            _ActionSkipFolder = new Action();
+            _ActionManageList = new Action();
+            _ActionSkipFile = new Action();
             _ActionLookupInEverything = new Action();
             this.tsListMgmt = new System.Windows.Forms.ToolStripMenuItem();
             this.cxListMgmt = new System.Windows.Forms.ContextMenuStrip(this._components);
-            this.tsAddFile = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsAddFolder = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsDelete = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsSkipFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsSkipFolder = new System.Windows.Forms.ToolStripMenuItem();
             this.tsLookupInEverything = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsManageList = new System.Windows.Forms.ToolStripMenuItem();
             this.cxTransferFile = new System.Windows.Forms.ContextMenuStrip(this._components);
             this.grid = new System.Windows.Forms.DataGridView();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -347,30 +347,30 @@ namespace ShareWatcher
             // _ActionListProviderBasic
             // 
             _ActionListProviderBasic.Actions.AddRange(new Dalvador.Controls.Action[] {
-            _ActionDelete,
-            _ActionAddFile,
-            _ActionAddFolder,
+            _ActionSkipFolder,
+            _ActionSkipFile,
+            _ActionManageList,
             _ActionLookupInEverything});
             // 
-            // _ActionDelete
+            // _ActionSkipFolder
             // 
-            _ActionDelete.Text = "Skip Folder";
-            _ActionDelete.Execute += new System.EventHandler(this.cxTransferFile_DelFolder);
+            _ActionSkipFolder.Text = "Skip Folder";
+            _ActionSkipFolder.Execute += new System.EventHandler(this.cxTransferFile_SkipFolder);
             // 
-            // _ActionAddFolder
+            // _ActionManageList
             // 
-            _ActionAddFolder.Text = "Manage List";
-            _ActionAddFolder.Execute += new System.EventHandler(this.cxTransferFile_ManageList);
+            _ActionManageList.Text = "Manage List";
+            _ActionManageList.Execute += new System.EventHandler(this.cxTransferFile_ManageList);
             // 
-            // _ActionAddFile
+            // _ActionSkipFile
             // 
-            _ActionAddFile.Text = "Skip File";
-            _ActionAddFile.Execute += new System.EventHandler(this.cxTransferFile_DelFile);
+            _ActionSkipFile.Text = "Skip File";
+            _ActionSkipFile.Execute += new System.EventHandler(this.cxTransferFile_SkipFile);
             // 
             // _ActionLookupInEverything
             // 
             _ActionLookupInEverything.Text = "Everything (Voidtools)";
-            _ActionLookupInEverything.Execute += new System.EventHandler(this.cxTransferFile_AddFile);
+            _ActionLookupInEverything.Execute += new System.EventHandler(this.cxTransferFile_LookupInEverything);
             // 
             // tsListMgmt
             // 
@@ -385,40 +385,40 @@ namespace ShareWatcher
             // 
             this.cxListMgmt.BackColor = System.Drawing.Color.Gray;
             this.cxListMgmt.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsAddFile,
-            this.tsAddFolder,
-            this.tsDelete,
+            this.tsSkipFile,
+            this.tsSkipFolder,
+            this.tsLookupInEverything,
             this.toolStripSeparator1,
-            this.tsLookupInEverything});
+            this.tsManageList});
             this.cxListMgmt.Name = "contextMenu";
             this.cxListMgmt.OwnerItem = this.tsListMgmt;
             this.cxListMgmt.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
             this.cxListMgmt.ShowImageMargin = false;
             this.cxListMgmt.Size = new System.Drawing.Size(150, 98);
             // 
-            // tsAddFile
+            // tsSkipFile
             // 
-            this._ActionListProviderBasic.SetAction(this.tsAddFile, this._ActionAddFile);
-            this.tsAddFile.ForeColor = System.Drawing.Color.Gainsboro;
-            this.tsAddFile.Name = "tsAddFile";
-            this.tsAddFile.Size = new System.Drawing.Size(149, 22);
-            this.tsAddFile.Text = "Skip File";
+            this._ActionListProviderBasic.SetAction(this.tsSkipFile, this._ActionSkipFile);
+            this.tsSkipFile.ForeColor = System.Drawing.Color.Gainsboro;
+            this.tsSkipFile.Name = "tsSkipFile";
+            this.tsSkipFile.Size = new System.Drawing.Size(149, 22);
+            this.tsSkipFile.Text = "Skip File";
             // 
-            // tsAddFolder
+            // tsSkipFolder
             // 
-            this._ActionListProviderBasic.SetAction(this.tsAddFolder, this._ActionDelete);
-            this.tsAddFolder.ForeColor = System.Drawing.Color.Gainsboro;
-            this.tsAddFolder.Name = "tsAddFolder";
-            this.tsAddFolder.Size = new System.Drawing.Size(149, 22);
-            this.tsAddFolder.Text = "Skip Folder";
+            this._ActionListProviderBasic.SetAction(this.tsSkipFolder, this._ActionSkipFolder);
+            this.tsSkipFolder.ForeColor = System.Drawing.Color.Gainsboro;
+            this.tsSkipFolder.Name = "tsSkipFolder";
+            this.tsSkipFolder.Size = new System.Drawing.Size(149, 22);
+            this.tsSkipFolder.Text = "Skip Folder";
             // 
-            // tsDelete
+            // tsLookupInEverything
             // 
-            this._ActionListProviderBasic.SetAction(this.tsDelete, this._ActionLookupInEverything);
-            this.tsDelete.ForeColor = System.Drawing.Color.Gainsboro;
-            this.tsDelete.Name = "tsDelete";
-            this.tsDelete.Size = new System.Drawing.Size(149, 22);
-            this.tsDelete.Text = "Everything (Voidtools)";
+            this._ActionListProviderBasic.SetAction(this.tsLookupInEverything, this._ActionLookupInEverything);
+            this.tsLookupInEverything.ForeColor = System.Drawing.Color.Gainsboro;
+            this.tsLookupInEverything.Name = "tsLookupInEverything";
+            this.tsLookupInEverything.Size = new System.Drawing.Size(149, 22);
+            this.tsLookupInEverything.Text = "Everything (Voidtools)";
             // 
             // toolStripSeparator1
             // 
@@ -426,13 +426,13 @@ namespace ShareWatcher
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(146, 6);
             // 
-            // tsLookupInEverything
+            // tsManageList
             // 
-            this._ActionListProviderBasic.SetAction(this.tsLookupInEverything, this._ActionAddFolder);
-            this.tsLookupInEverything.ForeColor = System.Drawing.Color.Gainsboro;
-            this.tsLookupInEverything.Name = "tsLookupInEverything";
-            this.tsLookupInEverything.Size = new System.Drawing.Size(149, 22);
-            this.tsLookupInEverything.Text = "Manage List";
+            this._ActionListProviderBasic.SetAction(this.tsManageList, this._ActionManageList);
+            this.tsManageList.ForeColor = System.Drawing.Color.Gainsboro;
+            this.tsManageList.Name = "tsManageList";
+            this.tsManageList.Size = new System.Drawing.Size(149, 22);
+            this.tsManageList.Text = "Manage List";
             // 
             // cxTransferFile
             // 
