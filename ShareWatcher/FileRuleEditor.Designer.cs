@@ -208,7 +208,7 @@ internal partial class FileRuleEditor : QuickMove.Common.UCBase
         // aShowStatistics
         // 
         this.aShowStatistics.Text = "Spaltenüberschriften anzeigen";
-        this.aShowStatistics.Execute += new System.EventHandler(this.HideHeaderExecute);
+        this.aShowStatistics.Execute += new System.EventHandler(this.ShowStatisticsExecute);
         // 
         // aLoadFileRule
         // 

@@ -61,7 +61,7 @@ internal partial class FileRuleEditor : UCBase
         GridClipboardHelper.SetDataGridViewClipboardCopyMode(this.ucRuleGrid.grid, DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText);
     }
 
-    private void HideHeaderExecute(object sender, EventArgs e)
+    private void ShowStatisticsExecute(object sender, EventArgs e)
     {
         PerformShowStatistics();
     }

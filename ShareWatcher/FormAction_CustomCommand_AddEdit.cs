@@ -39,7 +39,7 @@ namespace ShareWatcher
         private CheckBox chkRunAsAdmin;
         private PictureBox pictureBox2;
         private ToolTip toolTip1;
-        private Button butCurrentShareRootPat;
+        private Button butCurrentShareRootPath;
         private Button buttonInsertCurrentShareName;
         private RadioButton optExecuteBatchFileHidden;
         private RadioButton optExecuteBatchFile;
@@ -193,7 +193,7 @@ namespace ShareWatcher
                 swActionCustomCommand.RunAsAdmin = chkRunAsAdmin.Checked;
                 // An empty name gets the generated name, which depends on the batch option and the
                 // current count text.
-                swActionCustomCommand.Name = (txtName.Text == string.Empty) ? GetSetNameString() : txtName.Text;
+                swActionCustomCommand.Name = (txtName.Text == string.Empty) ? GetDefaultName() : txtName.Text;
                 swActionCustomCommand.Description = txtDescription.Text;
                 swActionCustomCommand.CountBeforeExecute = countBeforeExecute.Value;
                 swActionCustomCommand.UseBatchOutput = optExecuteBatchFile.Checked;
@@ -241,7 +241,7 @@ namespace ShareWatcher
             }
         }
 
-        private string GetSetNameString()
+        private string GetDefaultName()
         {
             if (optExecuteBatchFile.Checked == true)
             {
@@ -252,7 +252,7 @@ namespace ShareWatcher
 
         private void LinkSetFriendlyName_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            txtName.Text = GetSetNameString();
+            txtName.Text = GetDefaultName();
         }
 
         private bool ValidateFormForSave()
@@ -299,7 +299,7 @@ namespace ShareWatcher
             txtParameters.Text = txtParameters.Text + a.gw(9643);
         }
 
-        private void butCurrentShareRootPat_Click(object sender, EventArgs e)
+        private void butCurrentShareRootPath_Click(object sender, EventArgs e)
         {
             txtParameters.Text = txtParameters.Text + a.gw(9639);
         }
@@ -369,7 +369,7 @@ namespace ShareWatcher
             pictureBox2 = new PictureBox();
             toolTip1 = new ToolTip(components);
             buttonInsertCurrentShareName = new Button();
-            butCurrentShareRootPat = new Button();
+            butCurrentShareRootPath = new Button();
             optExecuteBatchFile = new RadioButton();
             optExecuteBatchFileHidden = new RadioButton();
             buttonHelp = new Button();
@@ -589,17 +589,17 @@ namespace ShareWatcher
             buttonInsertCurrentShareName.UseVisualStyleBackColor = true;
             buttonInsertCurrentShareName.Click += new EventHandler(buttonInsertCurrentShareName_Click);
             // 
-            // butCurrentShareRootPat
+            // butCurrentShareRootPath
             // 
-            butCurrentShareRootPat.Font = new Font(a.gw(9130), 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            butCurrentShareRootPat.Location = new Point(325, 63);
-            butCurrentShareRootPat.Name = a.gw(8480);
-            butCurrentShareRootPat.Size = new Size(28, 22);
-            butCurrentShareRootPat.TabIndex = 5;
-            butCurrentShareRootPat.Text = a.gw(8520);
-            toolTip1.SetToolTip(butCurrentShareRootPat, a.gw(8518));
-            butCurrentShareRootPat.UseVisualStyleBackColor = true;
-            butCurrentShareRootPat.Click += new EventHandler(butCurrentShareRootPat_Click);
+            butCurrentShareRootPath.Font = new Font(a.gw(9130), 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            butCurrentShareRootPath.Location = new Point(325, 63);
+            butCurrentShareRootPath.Name = a.gw(8480);
+            butCurrentShareRootPath.Size = new Size(28, 22);
+            butCurrentShareRootPath.TabIndex = 5;
+            butCurrentShareRootPath.Text = a.gw(8520);
+            toolTip1.SetToolTip(butCurrentShareRootPath, a.gw(8518));
+            butCurrentShareRootPath.UseVisualStyleBackColor = true;
+            butCurrentShareRootPath.Click += new EventHandler(butCurrentShareRootPath_Click);
             // 
             // optExecuteBatchFile
             // 
@@ -650,7 +650,7 @@ namespace ShareWatcher
             ClientSize = new Size(366, 288);
             Controls.Add(optExecuteBatchFileHidden);
             Controls.Add(optExecuteBatchFile);
-            Controls.Add(butCurrentShareRootPat);
+            Controls.Add(butCurrentShareRootPath);
             Controls.Add(buttonInsertCurrentShareName);
             Controls.Add(pictureBox2);
             Controls.Add(chkRunAsAdmin);
@@ -687,7 +687,7 @@ namespace ShareWatcher
             Controls.SetChildIndex(chkRunAsAdmin, 0);
             Controls.SetChildIndex(pictureBox2, 0);
             Controls.SetChildIndex(buttonInsertCurrentShareName, 0);
-            Controls.SetChildIndex(butCurrentShareRootPat, 0);
+            Controls.SetChildIndex(butCurrentShareRootPath, 0);
             Controls.SetChildIndex(optExecuteBatchFile, 0);
             Controls.SetChildIndex(optExecuteBatchFileHidden, 0);
             panelButtons.ResumeLayout(false);

@@ -852,13 +852,13 @@ namespace ShareWatcher
 				StaticMessages.Messages.Error(StaticMessages.Interface.errorOnlyOneSoundActionPerWatchedFolder);
 				return;
 			}
-			SWActionSound swActionSoundr = new SWActionSound();
-			using (FormAction_Sound_AddEdit formAction_Sound_AddEdit = new FormAction_Sound_AddEdit(ShareWatcher.Common.FormOpenType.AddNew, swActionSoundr))
+			SWActionSound swActionSound = new SWActionSound();
+			using (FormAction_Sound_AddEdit formAction_Sound_AddEdit = new FormAction_Sound_AddEdit(ShareWatcher.Common.FormOpenType.AddNew, swActionSound))
 			{
 				if (formAction_Sound_AddEdit.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
-					this.pathToWatchRecordToAdd.swActions.Add(swActionSoundr);
-					this.AddActionRow(swActionSoundr);
+					this.pathToWatchRecordToAdd.swActions.Add(swActionSound);
+					this.AddActionRow(swActionSound);
 				}
 			}
 		}
@@ -917,13 +917,13 @@ namespace ShareWatcher
 				StaticMessages.Messages.Error(StaticMessages.Interface.errorOnlyOneQuickMoveActionPerWatchedFolder);
 				return;
 			}
-			SWActionQuickMove swActionQuickMoveu = new SWActionQuickMove();
-			using (FormAction_QuickMove_AddEdit formAction_QuickMove_AddEdit = new FormAction_QuickMove_AddEdit(ShareWatcher.Common.FormOpenType.AddNew, swActionQuickMoveu))
+			SWActionQuickMove swActionQuickMove = new SWActionQuickMove();
+			using (FormAction_QuickMove_AddEdit formAction_QuickMove_AddEdit = new FormAction_QuickMove_AddEdit(ShareWatcher.Common.FormOpenType.AddNew, swActionQuickMove))
 			{
 				if (formAction_QuickMove_AddEdit.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
-					this.pathToWatchRecordToAdd.swActions.Add(swActionQuickMoveu);
-					this.AddActionRow(swActionQuickMoveu);
+					this.pathToWatchRecordToAdd.swActions.Add(swActionQuickMove);
+					this.AddActionRow(swActionQuickMove);
 				}
 			}
 		}

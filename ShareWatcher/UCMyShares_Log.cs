@@ -138,9 +138,9 @@ namespace ShareWatcher
 
         private void ViewLogFile_ButtonClick(object sender, EventArgs e)
         {
-            using (FormLogViewer fnaf = new FormLogViewer())
+            using (FormLogViewer viewer = new FormLogViewer())
             {
-                fnaf.ShowDialog();
+                viewer.ShowDialog();
             }
         }
 

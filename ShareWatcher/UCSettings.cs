@@ -541,19 +541,19 @@ namespace ShareWatcher
         /// Choosing a preset locks the box and fills in the preset text, so the box always holds
         /// the value that will be saved.
         /// </summary>
-        private void AnyRadioB_MyShares_RenotifyChango_5min(object sender, EventArgs e)
+        private void AnyRadioB_MyShares_RenotifyDelay_5min_CheckedChanged(object sender, EventArgs e)
         {
             qMaskTB_MyShares_RenotifyDelay.Enabled = false;
             qMaskTB_MyShares_RenotifyDelay.Text = _Resource2.Num5;
         }
 
-        private void AnyRadioB_MyShares_RenotifyChango_30min(object sender, EventArgs e)
+        private void AnyRadioB_MyShares_RenotifyDelay_30min_CheckedChanged(object sender, EventArgs e)
         {
             qMaskTB_MyShares_RenotifyDelay.Enabled = false;
             qMaskTB_MyShares_RenotifyDelay.Text = _Resource2.Num30;
         }
 
-        private void AnyRadioB_MyShares_RenotifyChango_60min(object sender, EventArgs e)
+        private void AnyRadioB_MyShares_RenotifyDelay_60min_CheckedChanged(object sender, EventArgs e)
         {
             qMaskTB_MyShares_RenotifyDelay.Enabled = false;
             qMaskTB_MyShares_RenotifyDelay.Text = _Resource2.Num60;
@@ -563,7 +563,7 @@ namespace ShareWatcher
         /// Only the custom choice unlocks the box. Its text keeps whatever preset value was there
         /// until edited.
         /// </summary>
-        private void AnyRadioB_MyShares_RenotifyChango_XXXXmin(object sender, EventArgs e)
+        private void AnyRadioB_MyShares_RenotifyDelay_XXXXmin_CheckedChanged(object sender, EventArgs e)
         {
             qMaskTB_MyShares_RenotifyDelay.Enabled = true;
         }
@@ -858,10 +858,10 @@ namespace ShareWatcher
             new ShareWatcherHelp(this, HelpSection.Settings_Common);
         }
 
-        private void AnyLnkLabel_D2DSetup_LinkClicked(object sender, EventArgs e)
+        private void qBtn_App_AdminSetup_Click(object sender, EventArgs e)
         {
-            AdminAppSetup D2DsetupAdminLocations = new AdminAppSetup();
-            D2DsetupAdminLocations.Launch(false, eProduct.ShareWatcher);
+            AdminAppSetup adminSetup = new AdminAppSetup();
+            adminSetup.Launch(false, eProduct.ShareWatcher);
         }
 
         #endregion
@@ -1464,7 +1464,7 @@ namespace ShareWatcher
             this.qBtn_App_AdminSetup.TabIndex = 9;
             this.qBtn_App_AdminSetup.Text = "";
             this.qBtn_App_AdminSetup.UseVisualStyleBackColor = true;
-            this.qBtn_App_AdminSetup.Click += new System.EventHandler(this.AnyLnkLabel_D2DSetup_LinkClicked);
+            this.qBtn_App_AdminSetup.Click += new System.EventHandler(this.qBtn_App_AdminSetup_Click);
             // 
             // qPanel_App_AdminSetup
             // 
@@ -1723,7 +1723,7 @@ namespace ShareWatcher
             this.qRadioB_MyShares_RenotifyDelay_XXXXmin.TabIndex = 9;
             this.qRadioB_MyShares_RenotifyDelay_XXXXmin.Text = "";
             this.qRadioB_MyShares_RenotifyDelay_XXXXmin.UseVisualStyleBackColor = true;
-            this.qRadioB_MyShares_RenotifyDelay_XXXXmin.CheckedChanged += new System.EventHandler(this.AnyRadioB_MyShares_RenotifyChango_XXXXmin);
+            this.qRadioB_MyShares_RenotifyDelay_XXXXmin.CheckedChanged += new System.EventHandler(this.AnyRadioB_MyShares_RenotifyDelay_XXXXmin_CheckedChanged);
             // 
             // qChkBox_MyShares_UseIgnoreList
             // 
@@ -1744,7 +1744,7 @@ namespace ShareWatcher
             this.qRadioB_MyShares_RenotifyDelay_60min.TabIndex = 8;
             this.qRadioB_MyShares_RenotifyDelay_60min.Text = _Resource2.Num60;
             this.qRadioB_MyShares_RenotifyDelay_60min.UseVisualStyleBackColor = true;
-            this.qRadioB_MyShares_RenotifyDelay_60min.CheckedChanged += new System.EventHandler(this.AnyRadioB_MyShares_RenotifyChango_60min);
+            this.qRadioB_MyShares_RenotifyDelay_60min.CheckedChanged += new System.EventHandler(this.AnyRadioB_MyShares_RenotifyDelay_60min_CheckedChanged);
             // 
             // qTB_MyShares_IgnoreInfo
             // 
@@ -1766,7 +1766,7 @@ namespace ShareWatcher
             this.qRadioB_MyShares_RenotifyDelay_30min.TabIndex = 7;
             this.qRadioB_MyShares_RenotifyDelay_30min.Text = _Resource2.Num30;
             this.qRadioB_MyShares_RenotifyDelay_30min.UseVisualStyleBackColor = true;
-            this.qRadioB_MyShares_RenotifyDelay_30min.CheckedChanged += new System.EventHandler(this.AnyRadioB_MyShares_RenotifyChango_30min);
+            this.qRadioB_MyShares_RenotifyDelay_30min.CheckedChanged += new System.EventHandler(this.AnyRadioB_MyShares_RenotifyDelay_30min_CheckedChanged);
             // 
             // qRadioB_MyShares_RenotifyDelay_5min
             // 
@@ -1777,7 +1777,7 @@ namespace ShareWatcher
             this.qRadioB_MyShares_RenotifyDelay_5min.TabIndex = 6;
             this.qRadioB_MyShares_RenotifyDelay_5min.Text = _Resource2.Num5;
             this.qRadioB_MyShares_RenotifyDelay_5min.UseVisualStyleBackColor = true;
-            this.qRadioB_MyShares_RenotifyDelay_5min.CheckedChanged += new System.EventHandler(this.AnyRadioB_MyShares_RenotifyChango_5min);
+            this.qRadioB_MyShares_RenotifyDelay_5min.CheckedChanged += new System.EventHandler(this.AnyRadioB_MyShares_RenotifyDelay_5min_CheckedChanged);
             // 
             // qChkBox_Common_ShowLiveFilesNotification
             // 

@@ -1,5 +1,4 @@
 using System.IO;
-using AlphaleonisUtility = Alphaleonis.Win32.Filesystem.File; 
 
 namespace FenriVo.HTMLUtils
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AlphaleonisUtility = Alphaleonis.Win32.Filesystem.File; 
 using static FenriVo.Messaging.StaticMessages;
 using FenriVo.CommonClasses;
 

@@ -60,7 +60,7 @@ namespace ShareWatcher.DataFiles
         /// <summary>
         /// How HandleError reports: in a message box, not in the event log.
         /// </summary>
-        private static readonly ErrorReporting cp = new ErrorReporting();
+        private static readonly ErrorReporting errorReporting = new ErrorReporting();
         private class ErrorReporting
         {
             public bool ShowMessageBox = true;
@@ -134,14 +134,14 @@ namespace ShareWatcher.DataFiles
         /// </summary>
         void HandleError(Exception ee, string NiceMessage, string Source)
         {
-            if (cp.ShowEventLog == false && cp.ShowMessageBox == false)
+            if (errorReporting.ShowEventLog == false && errorReporting.ShowMessageBox == false)
                 return;
-            if (cp.ShowMessageBox == true)
+            if (errorReporting.ShowMessageBox == true)
             {
                 FenriVo.Messaging.StaticMessages.Messages.Error(NiceMessage, ee.Message);
                 return;
             }
-            if (cp.ShowEventLog == true)
+            if (errorReporting.ShowEventLog == true)
                 EventLog.WriteEntry(Source, NiceMessage + " Additional Info: " + ee.Message, EventLogEntryType.Error);
         }
 

@@ -8,7 +8,7 @@ namespace ShareWatcher.LiveFileWatch
 	{
 		public delegate void dLiveEvents_Prepped(PathWatcher pathWatcher, PathWatcherForLiveType pathWatcherForLiveType);
 
-		private delegate void cp(string text, bool visible);
+		private delegate void UpdateInfoLabelDelegate(string text, bool visible);
 
 		private PathWatcher PathWatcher;
 
@@ -34,13 +34,13 @@ namespace ShareWatcher.LiveFileWatch
 
 		private readonly UCFiles_Log UCFiles_Log = new UCFiles_Log();
 
-		private void lblInfoUpDate(string text, bool visible)
+		private void UpdateInfoLabel(string text, bool visible)
 		{
 			if (lblInfo.InvokeRequired)
 			{
 				// Marshals to the UI thread with the same arguments so text and visibility change
 				// together.
-				lblInfo.Invoke(new cp(lblInfoUpDate), new object[2] { text, visible });
+				lblInfo.Invoke(new UpdateInfoLabelDelegate(UpdateInfoLabel), new object[2] { text, visible });
 				return;
 			}
 			// A null text keeps the current label text, so callers can toggle visibility alone.
@@ -160,7 +160,7 @@ namespace ShareWatcher.LiveFileWatch
 			this.liveFile_Application = liveFile_Application;
 			PathWatcherForLiveType = pathWatcherForLiveType;
 			PathWatcher = new PathWatcher(pathWatcherForLiveType, ignoreList);
-			PathWatcher.StatusStripUpdated += lblInfoUpDate;
+			PathWatcher.StatusStripUpdated += UpdateInfoLabel;
 			UCFiles_LiveView.Prep(liveFile_Application, PathWatcher);
 			UCFiles_Log.Prep(liveFile_Application, PathWatcher, eUCLogMode.WatchForNewFiles);
 			restoreSplitter();
@@ -175,7 +175,7 @@ namespace ShareWatcher.LiveFileWatch
 			}
 			// Unsubscribes before disposing so the watcher no longer calls into this disposed
 			// control; this runs on every Dispose call and needs PathWatcher to be set.
-			PathWatcher.StatusStripUpdated -= lblInfoUpDate;
+			PathWatcher.StatusStripUpdated -= UpdateInfoLabel;
 			PathWatcher.Dispose();
 			base.Dispose(disposing);
 		}

@@ -12,7 +12,7 @@ namespace ShareWatcher.LiveFileWatch
    /// </summary>
    public class UCFiles_ShowAsTabs : UCBase
    {
-      private delegate void MyDelegate(string str, bool NowVisible);
+      private delegate void WriteStatusDelegate(string str, bool NowVisible);
 
       private PathWatcher pathWatcher;
 
@@ -73,7 +73,7 @@ namespace ShareWatcher.LiveFileWatch
       {
          if (this.statusStrip1.InvokeRequired)
          {
-            this.statusStrip1.Invoke(new MyDelegate(WriteStatus), str, NowVisible);
+            this.statusStrip1.Invoke(new WriteStatusDelegate(WriteStatus), str, NowVisible);
          }
          else
          {
