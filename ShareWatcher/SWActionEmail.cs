@@ -134,6 +134,32 @@ namespace ShareWatcher
             }
         }
 
+        /// <summary>
+        /// The saved file keeps the user name and password only encrypted, under these names; a
+        /// file that holds them as plain Username and PW still loads through those properties.
+        /// </summary>
+        public string Encrypted_Username
+        {
+            get { return _encrypted_Username; }
+            set { _encrypted_Username = value; }
+        }
+
+        public string Encrypted_PW
+        {
+            get { return _encrypted_PW; }
+            set { _encrypted_PW = value; }
+        }
+
+        public bool ShouldSerializeUsername()
+        {
+            return false;
+        }
+
+        public bool ShouldSerializePW()
+        {
+            return false;
+        }
+
         void emailCompleted(object sender, AsyncCompletedEventArgs e)
         {
             if (IsTestExecute)

@@ -58,6 +58,9 @@ namespace ShareWatcher.Tests
             var email = (SWActionEmail)saved[0];
             Assert.Equal(new object[] { "127.0.0.1", 2525, "watcher@example.com", "admin@example.com", "mailer", "secret" },
                 new object[] { email.Host, email.Port, email.From, email.To, email.Username, email.PW });
+            string xml = File.ReadAllText(Path.Combine(watcher.Folder, "NewFilesPolled.xml"));
+            Assert.DoesNotContain("mailer", xml);
+            Assert.DoesNotContain("secret", xml);
             Assert.Equal(ActionTests.ShippedSound(), ((SWActionSound)saved[2]).SoundToPlay);
             var command = (SWActionCustomCommand)saved[3];
             Assert.Equal(new[] { "/bin/echo", "%F% in %P%" }, new[] { command.CommandString, command.Parameters });
