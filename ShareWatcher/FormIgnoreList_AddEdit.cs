@@ -199,6 +199,12 @@ namespace ShareWatcher
                 return;
             }
 
+            if (_Values.IgnoreType == IgnoreType.Pattern && !ValidatePattern())
+            {
+                StaticMessages.ShortMessages.Error(Strings.IsntValidRegEx);
+                return;
+            }
+
             _Values.Pattern = tbPattern.Text;
 
             switch (_Values.IgnoreType)
@@ -404,11 +410,6 @@ namespace ShareWatcher
         /// <param name="e"></param>
         private void rbExactLocation_CheckedChanged(object sender, EventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(tbFileOrFolder.Text))
-            {
-                return;
-            }
-
             if (rbExactLocation.Checked)
             {
                 _Values.FileToIgnoreRule = FileToIgnoreRule.ExactLocation;

@@ -39,9 +39,13 @@ public class IgnoreRuleStore
         if ((!sResult.Found) || (sResult.Found && sResult.PK == Row.PK))
         {
             // Delete saves without reloading; the add then reloads the file before saving, so the
-            // delete must be saved first or the reload would restore the old row.
+            // delete must be saved first or the reload would restore the old row. When another
+            // rule refuses the add, the old row is put back.
+            IgnoreRow OldRow = FindRow(Row.PK, false);
             DeleteRow(Row.PK, true, false);
             Result = AddRow(Row, true, true);
+            if (!Result.Success && OldRow != null)
+                IgnoreTable.AddRow(OldRow, true, false);
             return Result;
         }
         Result.Success = false;

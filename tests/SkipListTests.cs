@@ -76,6 +76,22 @@ namespace ShareWatcher.Tests
             }
         }
 
+        [Fact]
+        public void TheRuleStoreKeepsARuleWhoseReplacementAnotherRuleCovers()
+        {
+            string file = Path.Combine(TempFolder.Create(), "IgnoreRules.xml");
+            var store = new IgnoreRuleStore { IgnoreTable = new FenriVo.DataFiles.XMLDataTable<IgnoreRow>() };
+            store.IgnoreTable.Init(file);
+            DateTime first = DateTime.Now;
+            store.AddRow(new IgnoreRow { PK = first, FileOrFolder = "/srv/share/sub", Pattern = "" }, true, false);
+            store.AddRow(new IgnoreRow { PK = first.AddSeconds(1), FileOrFolder = "/srv/share", Pattern = "" }, true, false);
+
+            Assert.False(store.ReplaceRow(new IgnoreRow { PK = first, FileOrFolder = "/srv/share/sub/a.txt", Pattern = "" }).Success);
+
+            store.LoadRows();
+            Assert.Equal(new[] { "/srv/share", "/srv/share/sub" }, store.IgnoreTable.Rows.Select(r => r.FileOrFolder).OrderBy(f => f));
+        }
+
         /// <summary>
         /// Chooses the kind of rule, or cancels the dialog when it offers no choice.
         /// </summary>
@@ -211,7 +227,7 @@ namespace ShareWatcher.Tests
         }
 
         [Fact]
-        public void TheSkipListIsProOnlyAndItsDialogRefusesAnEmptyPattern()
+        public void TheSkipListIsProOnlyAndItsDialogRefusesABadPatternAndTakesAFileAtItsExactLocation()
         {
             var skipList = new IgnoreRows("MyShares-Tests-" + Path.GetRandomFileName());
             var goPro = new List<string>();
@@ -236,7 +252,14 @@ namespace ShareWatcher.Tests
                             return;
                         d.btOK.PerformClick();
                         stayedOpen = d.Visible && d.DialogResult == DialogResult.None;
-                        d.btCancel.PerformClick();
+                        ((RadioButton)d.Controls.Find("rbPatternRegEx", true)[0]).Checked = true;
+                        Pattern(d).Text = "[a-";
+                        d.btOK.PerformClick();
+                        stayedOpen &= d.Visible && d.DialogResult == DialogResult.None;
+                        ChooseType(d, IgnoreType.File);
+                        d.tbFileOrFolder.Text = "/srv/share/a.txt";
+                        Raise(d.tbFileOrFolder, "OnLeave");
+                        d.btOK.PerformClick();
                     }))
                     using (Ui.When<FormIgnoreList>(list => { Shares.Click(list, "Add Folder"); list.Close(); }))
                         Shares.Click(live, "Manage Skip List");
@@ -244,8 +267,11 @@ namespace ShareWatcher.Tests
                 Assert.False(listOpened);
                 Assert.Contains("skip list", Assert.Single(goPro));
                 Assert.True(stayedOpen);
-                Assert.Contains("The pattern can't be blank.", Assert.Single(refused));
-                Assert.Empty(skipList.DataTable.Rows);
+                Assert.Equal(2, refused.Count);
+                Assert.Contains("The pattern can't be blank.", refused[0]);
+                Assert.Contains("Isn't a valid regular expression", refused[1]);
+                IgnoreRow file = Assert.Single(skipList.DataTable.Rows);
+                Assert.Equal(new object[] { IgnoreType.File, FileToIgnoreRule.ExactLocation, "/srv/share/a.txt" }, new object[] { file.IgnoreType, file.FileToIgnoreRule, file.FileOrFolder });
             }
             finally
             {
