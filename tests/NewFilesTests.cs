@@ -547,7 +547,7 @@ namespace ShareWatcher.Tests
         }
 
         [Fact]
-        public void TheLogToolsShowExportClearAndReloadTheLog()
+        public void TheLogToolsShowExportCopyAndReloadTheLog()
         {
             string watched = NewFolder("watched");
             File.WriteAllText(Path.Combine(watched, "a.txt"), "a");
@@ -579,9 +579,10 @@ namespace ShareWatcher.Tests
             Assert.Equal(2, lines.Length);
             Assert.EndsWith("," + watched + ",a.txt", lines.Single(l => l.Contains("a.txt")));
 
+            Grid("PB").Rows[0].Selected = true;
             Button("tsbCopyFullFilename").PerformClick();
-            Assert.Empty(Logged());
-            Assert.Equal(0, CGlobals.CountOfNewFilesFound);
+            Assert.Equal(Path.Combine(watched, Logged()[0]), Clipboard.GetText());
+            Assert.Equal(2, Logged().Length);
 
             using (FileDialogAnswer(LogFile))
                 Button("tsbLoadLogFile").PerformClick();

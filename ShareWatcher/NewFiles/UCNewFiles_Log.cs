@@ -173,8 +173,11 @@ namespace ShareWatcher.NewFiles
 
         private void ActCopyFullNames_Execute(object sender, EventArgs e)
         {
-            // This action, shown as "Copy", clears the grid and resets the count.
-            ClearLogUC();
+            // Puts the full name of the selected row's file, its folder joined with its file name,
+            // on the clipboard.
+            if (PB.SelectedRows.Count == 0)
+                return;
+            Clipboard.SetText(Path.Combine(PB.SelectedRows[0].Cells[1].Value.ToString(), PB.SelectedRows[0].Cells[2].Value.ToString()));
         }
 
         private delegate void ClearLogDelegate();
