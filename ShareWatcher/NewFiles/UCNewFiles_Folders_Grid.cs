@@ -422,9 +422,12 @@ namespace ShareWatcher.NewFiles
 
     private void logFilesBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-      // e.Result is read only when not cancelled; a cancelled run just sets progress to 100 and
-      // leaves the row icon as Unknown.
-      if(e.Cancelled == false)
+      // e.Result is read only when the run neither failed nor was cancelled; a failed run shows
+      // its error, and a cancelled run just sets progress to 100, both leaving the row icon as
+      // Unknown.
+      if(e.Error != null)
+        Messages.Error(Resources.eErrorUpdatingFilenameChanges, e.Error.Message);
+      else if(e.Cancelled == false)
       {
         WorkerthreadLogStartObject stObj = (WorkerthreadLogStartObject)e.Result;
         SetFolderStatusGridIcon(stObj.CurrentRow.Cells[gridColStatus.Index], FolderStatus.OK);
