@@ -539,22 +539,25 @@ namespace ShareWatcher
 
         /// <summary>
         /// Choosing a preset locks the box and fills in the preset text, so the box always holds
-        /// the value that will be saved.
+        /// the value that will be saved. A preset that is unchecked leaves the box alone.
         /// </summary>
         private void AnyRadioB_MyShares_RenotifyDelay_5min_CheckedChanged(object sender, EventArgs e)
         {
+            if (!qRadioB_MyShares_RenotifyDelay_5min.Checked) return;
             qMaskTB_MyShares_RenotifyDelay.Enabled = false;
             qMaskTB_MyShares_RenotifyDelay.Text = _Resource2.Num5;
         }
 
         private void AnyRadioB_MyShares_RenotifyDelay_30min_CheckedChanged(object sender, EventArgs e)
         {
+            if (!qRadioB_MyShares_RenotifyDelay_30min.Checked) return;
             qMaskTB_MyShares_RenotifyDelay.Enabled = false;
             qMaskTB_MyShares_RenotifyDelay.Text = _Resource2.Num30;
         }
 
         private void AnyRadioB_MyShares_RenotifyDelay_60min_CheckedChanged(object sender, EventArgs e)
         {
+            if (!qRadioB_MyShares_RenotifyDelay_60min.Checked) return;
             qMaskTB_MyShares_RenotifyDelay.Enabled = false;
             qMaskTB_MyShares_RenotifyDelay.Text = _Resource2.Num60;
         }
@@ -570,18 +573,21 @@ namespace ShareWatcher
 
         private void AnyRadioB_NewFiles_RescanTimer_5min_CheckedChanged(object sender, EventArgs e)
         {
+            if (!qRadioB_NewFiles_RescanTimer_5min.Checked) return;
             qMaskTB_NewFiles_RescanTimer.Enabled = false;
             qMaskTB_NewFiles_RescanTimer.Text = _Resource2.Num5;
         }
 
         private void AnyRadioB_NewFiles_RescanTimer_30min_CheckedChanged(object sender, EventArgs e)
         {
+            if (!qRadioB_NewFiles_RescanTimer_30min.Checked) return;
             qMaskTB_NewFiles_RescanTimer.Enabled = false;
             qMaskTB_NewFiles_RescanTimer.Text = _Resource2.Num30;
         }
 
         private void AnyRadioB_NewFiles_RescanTimer_60min_CheckedChanged(object sender, EventArgs e)
         {
+            if (!qRadioB_NewFiles_RescanTimer_60min.Checked) return;
             qMaskTB_NewFiles_RescanTimer.Enabled = false;
             qMaskTB_NewFiles_RescanTimer.Text = _Resource2.Num60;
         }
@@ -593,18 +599,21 @@ namespace ShareWatcher
 
         private void AnyRadioB_WinScanTimeOut_5s_CheckedChanged(object sender, EventArgs e)
         {
+            if (!qRadioB_WinScanTimeOut_5s.Checked) return;
             qMaskTB_WinScanTimeOut.Enabled = false;
             qMaskTB_WinScanTimeOut.Text = _Resource2.Num5;
         }
 
         private void AnyRadioB_WinScanTimeOut_10s_CheckedChanged(object sender, EventArgs e)
         {
+            if (!qRadioB_WinScanTimeOut_10s.Checked) return;
             qMaskTB_WinScanTimeOut.Enabled = false;
             qMaskTB_WinScanTimeOut.Text = _Resource2.Num10;
         }
 
         private void AnyRadioB_WinScanTimeOut_30s_CheckedChanged(object sender, EventArgs e)
         {
+            if (!qRadioB_WinScanTimeOut_30s.Checked) return;
             qMaskTB_WinScanTimeOut.Enabled = false;
             qMaskTB_WinScanTimeOut.Text = _Resource2.Num30;
         }
@@ -616,18 +625,21 @@ namespace ShareWatcher
 
         private void AnyRadioB_FTPScanTimeOut_5s_CheckedChanged(object sender, EventArgs e)
         {
+            if (!qRadioB_FTPScanTimeOut_5s.Checked) return;
             qMaskTB_FTPScanTimeOut.Enabled = false;
             qMaskTB_FTPScanTimeOut.Text = _Resource2.Num5;
         }
 
         private void AnyRadioB_FTPScanTimeOut_30s_CheckedChanged(object sender, EventArgs e)
         {
+            if (!qRadioB_FTPScanTimeOut_30s.Checked) return;
             qMaskTB_FTPScanTimeOut.Enabled = false;
             qMaskTB_FTPScanTimeOut.Text = _Resource2.Num30;
         }
 
         private void AnyRadioB_FTPScanTimeOut_120s_CheckedChanged(object sender, EventArgs e)
         {
+            if (!qRadioB_FTPScanTimeOut_120s.Checked) return;
             qMaskTB_FTPScanTimeOut.Enabled = false;
             qMaskTB_FTPScanTimeOut.Text = _Resource2.Num120;
         }
@@ -766,14 +778,20 @@ namespace ShareWatcher
         }
 
         /// <summary>
-        /// Sends a test mail built from the current field values, not the saved ones. The port text
-        /// must parse as an Int32, or Convert throws.
+        /// Sends a test mail built from the current field values, not the saved ones. A port that
+        /// is not a whole number is refused with a message.
         /// </summary>
         private void AnyBtn_Email_Test_Click(object sender, EventArgs e)
         {
             var sweMail = new SWActionEmail();
             sweMail.Host = qTB_Email_Host.Text;
-            sweMail.Port = Convert.ToInt32(qTB_Email_Port.Text);
+            int port;
+            if (!int.TryParse(qTB_Email_Port.Text, out port))
+            {
+                Messages.Error(_ShareWatcherRes.Strings1.Val_Email_Port_Error);
+                return;
+            }
+            sweMail.Port = port;
             sweMail.SSL = qChkBox_Email_SSL.Checked;
             sweMail.Username = qTB_Email_Username.Text;
             sweMail.PW = qTB_Email_PW.Text;

@@ -232,6 +232,20 @@ namespace ShareWatcher.Tests
         }
 
         [Fact]
+        public void ALoadedCustomValueStaysWhenAPresetWasChecked()
+        {
+            using (var page = new Page())
+            {
+                Assert.True(page.Get<RadioButton>("qRadioB_NewFiles_RescanTimer_5min").Checked);
+                App["LookforNewFilesPeriod"] = 17;
+                page.Settings.LoadSettings();
+                Assert.True(page.Get<RadioButton>("qRadioB_NewFiles_RescanTimer_XXXXmin").Checked);
+                Assert.Equal("17", page.Get<Control>("qMaskTB_NewFiles_RescanTimer").Text);
+                Assert.True(page.Get<Control>("qMaskTB_NewFiles_RescanTimer").Enabled);
+            }
+        }
+
+        [Fact]
         public void TheShareWatcherPicksUpASavedChange()
         {
             string file = Path.Combine(TempFolder.Create(), "report.doc");
@@ -299,16 +313,19 @@ namespace ShareWatcher.Tests
             using (Ui.AnswerMessages(texts))
             {
                 page.Type("qTB_Email_Host", "127.0.0.1");
-                page.Type("qTB_Email_Port", server.Port.ToString());
+                page.Type("qTB_Email_Port", "");
                 page.Check("qChkBox_Email_SSL", false);
                 page.Type("qTB_Email_From", "sw@test.example");
                 page.Type("qTB_Email_To", "admin@test.example");
                 page.ShowTab("qTabP_Network");
                 page.Get<Button>("qBtn_Email_Test").PerformClick();
+                Assert.Contains("port", Assert.Single(texts));
 
-                WaitFor(() => server.Output.Contains("ExampleFileName_OUTPUT") && texts.Count > 0);
+                page.Type("qTB_Email_Port", server.Port.ToString());
+                page.Get<Button>("qBtn_Email_Test").PerformClick();
+                WaitFor(() => server.Output.Contains("ExampleFileName_OUTPUT") && texts.Count > 1);
                 Assert.Contains("admin@test.example", server.Output);
-                Assert.Contains("Check your email for the results", texts[0]);
+                Assert.Contains("Check your email for the results", texts[1]);
             }
         }
 

@@ -41,6 +41,11 @@ namespace ShareWatcher._ShareWatcherRes
             get { return "Enter the proxy host"; }
         }
 
+        internal static string Val_Email_Port_Error
+        {
+            get { return "Enter the e-mail server's port as a whole number, e.g. 587"; }
+        }
+
         internal static string Val_Proxy_NotFound
         {
             get { return "No proxy is set for this computer."; }
