@@ -17,7 +17,7 @@ namespace FenriVo.CommonClasses
         #region Methods
         public static string AppDataPath()
         {
-            return AppDataPath(Assemblies.CLAssemblyInfo.Product);
+            return AppDataPath(System.Windows.Forms.Application.ProductName);
         }
 
         public static string AppDataPath(string ProductName)
